@@ -1,0 +1,201 @@
+using System;
+using System.Data;
+using QUAMEDEX.Common;
+
+namespace QUAMEDEX.BusinessObjects
+{
+    /// <summary>
+    /// Fills zone intensities linearly between two key points. The first two rows of the
+    /// Interpolate table give start and end zone indices in column 0 and R, G, B values in columns
+    /// 1 to 3.
+    /// </summary>
+    public class cBOInterpolate
+    {
+
+        DataSet dsInterBo;
+        #region UPDATE
+        /// <summary>
+        /// It  updates the grid with the input values specfied by the user
+        /// </summary>
+        /// <param name="dsintro"></param>
+        /// <returns></returns>
+        public DataSet InterpoCalc(DataSet dsintro)
+        {
+            try
+            {
+                // This does not copy. The caller's DataSet is changed in place, and the same
+                // reference is returned.
+                dsInterBo = dsintro;
+                interupd();
+
+                return dsInterBo;
+            }
+            catch (cQUAMEDEXException ex)
+            {
+                throw ex;
+            }
+            catch (Exception ex)
+            {
+                throw new cQUAMEDEXException("QSDMXER004", ex);
+            }
+        }
+        /// <summary>
+        /// It  updates the grid with the input values specfied by the user
+        /// </summary>
+        private void interupd()
+        {
+            try
+            {
+                //if the data is in hex format, convert it to decimal before interpolating
+                if (System.Convert.ToString(dsInterBo.Tables["ProjectDetails"].Rows[0][2]) == "False")
+                {
+                    HexToDecInter();
+                }
+                //converts the string value in the Interpolate table rows in to integer
+                int a = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][0]);
+                int b = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][0]);
+                float i1 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][1]);//red start
+                float i2 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][1]);//red end
+                // The step per zone is (end - start) / (b - a). For example, going from 0 to 100
+                // over zones 10 to 14 adds 25 per zone. If a equals b, float division gives
+                // infinity or NaN, and the loop below writes nothing.
+                float p = System.Convert.ToSingle((i2 - i1) / (b - a));//calculate the interpolating value
+
+                float j1, j2;
+                j1 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][2]);//Green start
+                j2 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][2]);//Green end
+                float q = System.Convert.ToSingle((j2 - j1) / (b - a));//calculate the interpolating value
+
+                float k1, k2;
+                k1 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][3]);
+                k2 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][3]);
+                float r = System.Convert.ToSingle((k2 - k1) / (b - a));
+                //updates the start and end values in the table
+                dsInterBo.Tables["ZoneIntensity"].Rows[a][0] = a;
+                dsInterBo.Tables["ZoneIntensity"].Rows[a][1] = i1;
+                dsInterBo.Tables["ZoneIntensity"].Rows[a][2] = j1;
+                dsInterBo.Tables["ZoneIntensity"].Rows[a][3] = k1;
+
+                int p1 = a;
+                float l = i1;
+                float m = j1;
+                float n = k1;
+
+                // The loop runs b - a times and writes rows a+1 to b. If b is less than a, nothing
+                // is filled. If b is 256 or more, the row index throws.
+                for (int iterate = a; iterate < b; iterate++)
+                {
+                    //it calculates the iterate values until it reaches the endindex specified by the user 
+                    l = l + p;
+                    m = m + q;
+                    n = n + r;
+                    p1 = p1 + 1;
+                    // Math.Round uses banker's rounding, so a halfway value such as 12.5 becomes
+                    // 12.
+                    dsInterBo.Tables["ZoneIntensity"].Rows[p1][1] = Math.Round(l);
+                    dsInterBo.Tables["ZoneIntensity"].Rows[p1][2] = Math.Round(m);
+                    dsInterBo.Tables["ZoneIntensity"].Rows[p1][3] = Math.Round(n);
+
+                }
+                if (System.Convert.ToString(dsInterBo.Tables["ProjectDetails"].Rows[0][2]) == "False")
+                {
+                    // Converts the whole ZoneIntensity table back to hex, not only the
+                    // interpolated range.
+                    DecimalToHexIter();
+                }
+            }
+            catch (cQUAMEDEXException ex)
+            {
+                throw ex;
+            }
+            catch (Exception ex)
+            {
+                throw new cQUAMEDEXException("QSDMXER006", ex);
+            }
+
+        }
+
+        #region Conversion methods
+
+        public void HexToDecInter()
+        {
+            try
+            {
+                cConvertion cconvert = new cConvertion();
+
+                int dec = 0;
+                int k = 0;
+
+                //goes through each row and converts the hex value to decimal
+                foreach (DataRow dr in dsInterBo.Tables["Interpolate"].Rows)
+                {
+                    for (int i = 1; i < 4; i++)
+                    {
+                        //retuns the hex value as decimal and replaces them with the helf values
+                        //condition check is to select field value if it is not null else it is skipped.
+                        if (!string.IsNullOrEmpty(dr[i].ToString()))
+                        {
+                            string hex = dr[i].ToString();
+                            dec = cconvert.BaseToDecimal(hex, 16);
+                            dsInterBo.Tables["Interpolate"].Rows[k][i] = dec;
+                        }
+                    }
+                    k = k + 1;
+                }
+            }
+            catch (cQUAMEDEXException ex)
+            {
+                throw ex;
+            }
+            catch (Exception ex)
+            {
+                throw new cQUAMEDEXException("QSDMXER018", ex);
+            }
+        }
+
+        /// <summary>
+        /// Function to convert the decimal value to hex string.
+        /// </summary>
+        public void DecimalToHexIter()
+        {
+            try
+            {
+                cConvertion cconvert = new cConvertion();
+                string hex = "";
+                int k = 0;
+
+                //goes through each row and converts the decimal value to hex
+                foreach (DataRow dr in dsInterBo.Tables["ZoneIntensity"].Rows)
+                {
+                    for (int i = 1; i < 4; i++)
+                    {
+                        //retuns the decimal value as hex and replaces them with the held values
+                        //condition check is to select field value if it is not null else it is skipped.
+                        if (!string.IsNullOrEmpty(dr[i].ToString()) &&
+                            !dr[i].ToString().Contains("0x")
+                            && !dr[i].ToString().Contains("0x"))
+                        {
+                            // Cells without "0x" must be integer text. Hex text without that
+                            // prefix fails int.Parse and is reported as QSDMXER017.
+                            int dec = int.Parse(dr[i].ToString());
+                            hex = cconvert.DecimalToBase(dec, 16);
+                            dsInterBo.Tables["ZoneIntensity"].Rows[k][i] = hex;
+                        }
+                    }
+                    k = k + 1;
+                }
+            }
+            catch (cQUAMEDEXException ex)
+            {
+                throw ex;
+            }
+            catch (Exception ex)
+            {
+                throw new cQUAMEDEXException("QSDMXER017", ex);
+            }
+        }
+        #endregion
+
+        #endregion
+    }
+}
