@@ -1244,13 +1244,12 @@ namespace QS_DMX_Color_Programming_Tool
                         {
                             strCellValue = "0";
                         }
-                        if (strCellValue.Length == 1)
+                        // Written back only when the text changes: the write raises this event
+                        // again, and Mono raises it even for the same text.
+                        string strHex = (strCellValue.Length == 1 ? "0x0" : "0x") + strCellValue;
+                        if (!strHex.Equals(dgrConfiguration.Rows[e.RowIndex].Cells[e.ColumnIndex].Value))
                         {
-                            dgrConfiguration.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0x0" + strCellValue;
-                        }
-                        else
-                        {
-                            dgrConfiguration.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0x" + strCellValue;
+                            dgrConfiguration.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = strHex;
                         }
                     }
 
@@ -1387,8 +1386,9 @@ namespace QS_DMX_Color_Programming_Tool
             {
                 // Keys.Delete has key code 46, which is the same number as '.', and Backspace is
                 // 8. Either key clears every selected cell that is not read-only, so the Zone
-                // Intensity and colour swatch columns are left alone.
-                if (Convert.ToChar(e.KeyValue) == '.' || Convert.ToChar(e.KeyValue) == 8)
+                // Intensity and colour swatch columns are left alone. The key code is used
+                // without modifiers (Mono's KeyValue keeps them, e.g. for Ctrl+C).
+                if (Convert.ToChar((int)e.KeyCode) == '.' || Convert.ToChar((int)e.KeyCode) == 8)
                 {
                     foreach (DataGridViewCell dgvCell in dgrConfiguration.SelectedCells)
                     {
@@ -1436,10 +1436,11 @@ namespace QS_DMX_Color_Programming_Tool
                                 {
                                     string tempvalue;
                                     // Only string-typed columns take pasted text. Any other column
-                                    // type gets an empty string.
-                                    if (dgrConfiguration[(colInd + i), rowInd].ValueType.ToString() == "System.String")
+                                    // type gets an empty string. The type is the column's, as Mono
+                                    // gives a bound cell the type Object.
+                                    if (dgrConfiguration.Columns[colInd + i].ValueType.ToString() == "System.String")
                                     {
-                                        tempvalue = Convert.ChangeType(theCell[i], dgrConfiguration[(colInd + i), rowInd].ValueType).ToString();
+                                        tempvalue = Convert.ChangeType(theCell[i], dgrConfiguration.Columns[colInd + i].ValueType).ToString();
                                     }
                                     else
                                     {
@@ -1688,9 +1689,10 @@ namespace QS_DMX_Color_Programming_Tool
                             FileSaveAs();
                         }
                     }
-                    // Application.Exit runs before base.WndProc, so the close goes ahead whatever
-                    // the user answered.
+                    // Application.Exit closes the window whatever the user answered. The message
+                    // goes no further: the form is gone (Mono has disposed it).
                     Application.Exit();
+                    return;
                 }
 
                 base.WndProc(ref m);
