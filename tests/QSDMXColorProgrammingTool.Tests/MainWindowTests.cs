@@ -1,21 +1,46 @@
+using System;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
+using QUAMEDEX.BusinessObjects;
 using Xunit;
 
 namespace QS_DMX_Color_Programming_Tool.Tests
 {
-    public class StartTests
+    /// <summary>
+    /// Jobs 1 to 10: the main window and its project
+    /// </summary>
+    public class MainWindowTests
     {
+        static DataRowCollection Zones(frmMainPage form)
+        {
+            return form.dsData.Tables["ZoneIntensity"].Rows;
+        }
+
+        static string[] Values(frmMainPage form, int zone)
+        {
+            DataRow row = Zones(form)[zone];
+            return new[] { row[1].ToString(), row[2].ToString(), row[3].ToString() };
+        }
+
+        static string TempFile(string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "qsdmx-tests");
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, name);
+            foreach (string old in Directory.GetFiles(folder, name + "*"))
+                File.Delete(old);
+            return path;
+        }
+
         [Fact]
         public void MainWindowOpensWithANewProjectAndEnglishCaptions()
         {
             Ui.Run(() =>
             {
-                var form = new frmMainPage();
-                form.Show();
-                Application.DoEvents();
+                var form = Ui.MainWindow();
                 Assert.Equal("QS DMX Color Programming Tool Version 1.0.0", form.Text);
-                Assert.Equal(256, form.dsData.Tables["ZoneIntensity"].Rows.Count);
+                Assert.Equal(256, Zones(form).Count);
                 Assert.True(form.IsDSEmpty());
                 var grid = Ui.Get<DataGridView>(form, "dgrConfiguration");
                 Assert.Equal(256, grid.RowCount);
@@ -23,6 +48,236 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 Assert.Equal("Red", grid.Columns[1].HeaderText);
                 Assert.Equal("&File", Ui.Get<ToolStripMenuItem>(form, "mnuFile").Text);
                 form.Close();
+            });
+        }
+
+        [Fact]
+        public void NewOffersToSaveAnEditedProjectThenStartsABlankRgbDecimalOne()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.MainWindow();
+                using (var answers = new Answers(DialogResult.No))
+                {
+                    Ui.Click(form, "mnuFileDefault");
+                    Ui.Get<RadioButton>(form, "rboCMY").Checked = true;
+                    Ui.Get<RadioButton>(form, "rboHexaDecimal").Checked = true;
+                    Ui.Click(form, "tstNew");
+                    Assert.Equal(new[] { Ui.Text("QSDMXMSG04") }, answers.Messages);
+                }
+                Assert.True(form.IsDSEmpty());
+                DataRow details = form.dsData.Tables["ProjectDetails"].Rows[0];
+                Assert.Equal("Project Name", details["strProjectName"]);
+                Assert.True((bool)details["bIsRGB"] && (bool)details["bIsDecimal"]);
+                Assert.True(Ui.Get<RadioButton>(form, "rboRGB").Checked);
+                Assert.Equal("Red", Ui.Get<DataGridView>(form, "dgrConfiguration").Columns[1].HeaderText);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void SaveWritesTheProjectWithItsSchemaAndAsksForSaveAsWhenTheExtensionNoLongerFits()
+        {
+            string path = TempFile("project");
+            Ui.Run(() =>
+            {
+                var form = Ui.MainWindow();
+                Ui.Click(form, "mnuFileDefault");
+                using (var answers = new Answers(DialogResult.OK, path))
+                {
+                    Ui.Click(form, "mnuFileSaveAs");
+                    Assert.True(File.Exists(path + ".rgb"));
+
+                    Ui.Get<RadioButton>(form, "rboCMY").Checked = true;
+                    Ui.Click(form, "tstSave");
+                    Assert.Equal(new[] { Ui.Text("QSDMXMSG14") }, answers.Messages);
+                    Assert.Equal(2, answers.FileDialogs.Count);
+                }
+                Assert.StartsWith(path + ".cmy", form.Text);
+                form.Close();
+            });
+            DataSet saved = new cBOColorConfigutation().OpenFile(path + ".cmy");
+            Assert.Equal(typeof(bool), saved.Tables["ProjectDetails"].Columns["bIsRGB"].DataType);
+            Assert.False((bool)saved.Tables["ProjectDetails"].Rows[0]["bIsRGB"]);
+            Assert.Equal("245", saved.Tables["ZoneIntensity"].Rows[10]["strColor1"]);
+            Assert.Equal("10", new cBOColorConfigutation().OpenFile(path + ".rgb").Tables["ZoneIntensity"].Rows[10]["strColor3"]);
+        }
+
+        [Fact]
+        public void OpenReadsAProjectBackAndRefusesAFileThatIsNoProject()
+        {
+            string project = TempFile("opened") + ".cmy";
+            string text = TempFile("notes") + ".rgb";
+            File.WriteAllText(text, "not a project");
+            Ui.Run(() =>
+            {
+                var colors = new cBOColorConfigutation();
+                DataSet data = colors.GetDefaultRGBValues();
+                data.Tables["ProjectDetails"].Rows[0]["strProjectName"] = "Stage";
+                data.Tables["ProjectDetails"].Rows[0]["bIsRGB"] = false;
+                data = colors.DecimalToHex(colors.RGBCMYConvert(data));
+                data.Tables["ProjectDetails"].Rows[0]["bIsDecimal"] = false;
+                colors.SaveData(project, data);
+                var form = Ui.MainWindow();
+                using (var answers = new Answers(DialogResult.OK, project))
+                {
+                    Ui.Click(form, "tstOpen");
+                    answers.FileName = text;
+                    Ui.Click(form, "mnuFileOpen");
+                    Assert.Equal(new[] { Ui.Text("QSDMXER007") }, answers.Messages);
+                }
+                Assert.Equal("Stage", Ui.Get<TextBox>(form, "txtProjectName").Text);
+                Assert.True(Ui.Get<RadioButton>(form, "rboCMY").Checked);
+                Assert.True(Ui.Get<RadioButton>(form, "rboHexaDecimal").Checked);
+                var grid = Ui.Get<DataGridView>(form, "dgrConfiguration");
+                Assert.Equal("Cyan", grid.Columns[1].HeaderText);
+                Assert.Equal("0xF5", grid[1, 10].Value);
+                Assert.Equal(256, grid.RowCount);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void DefaultLoadsTheDefaultColours()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.MainWindow();
+                Ui.Click(form, "mnuFileDefault");
+                Assert.Equal(new[] { "0", "0", "0" }, Values(form, 0));
+                Assert.Equal(new[] { "128", "128", "128" }, Values(form, 128));
+                Assert.Equal(new[] { "255", "255", "255" }, Values(form, 255));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void GridValuesAreCheckedNormalisedClearedCopiedAndPasted()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.MainWindow();
+                var grid = Ui.Get<DataGridView>(form, "dgrConfiguration");
+                grid[1, 3].Value = "300";
+                grid[2, 3].Value = "200";
+                grid[3, 3].Value = "100";
+                Assert.Equal(new[] { "0", "200", "100" }, Values(form, 3));
+                Assert.Equal(System.Drawing.Color.FromArgb(0, 200, 100).ToArgb(), grid[4, 3].Style.BackColor.ToArgb());
+
+                grid.ClearSelection();
+                grid[1, 3].Selected = grid[2, 3].Selected = grid[3, 3].Selected = true;
+                Ui.Call(form, "dgrConfiguration_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.C));
+                grid.CurrentCell = grid[1, 7];
+                Ui.Call(form, "dgrConfiguration_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.V));
+                Assert.Equal(new[] { "0", "200", "100" }, Values(form, 7));
+
+                grid.ClearSelection();
+                grid[0, 7].Selected = grid[2, 7].Selected = true;
+                Ui.Call(form, "dgrConfiguration_KeyDown", grid, new KeyEventArgs(Keys.Delete));
+                Assert.Equal(new[] { "0", "", "100" }, Values(form, 7));
+                Assert.Equal(7, Zones(form)[7][0]);
+
+                Ui.Get<RadioButton>(form, "rboHexaDecimal").Checked = true;
+                grid[1, 9].Value = "a";
+                grid[2, 9].Value = "0x1f";
+                grid[3, 9].Value = "1FF";
+                Assert.Equal(new[] { "0x0A", "0x1F", "0x00" }, Values(form, 9));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ColourFormatTurnsEveryValueInto255LessItAndRelabelsTheColumns()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.MainWindow();
+                var grid = Ui.Get<DataGridView>(form, "dgrConfiguration");
+                Ui.Click(form, "mnuFileDefault");
+                Ui.Get<RadioButton>(form, "rboCMY").Checked = true;
+                Assert.Equal(new[] { "245", "245", "245" }, Values(form, 10));
+                Assert.Equal(new[] { "Cyan", "Magenta", "Yellow" }, new[] { grid.Columns[1].HeaderText, grid.Columns[2].HeaderText, grid.Columns[3].HeaderText });
+                Ui.Get<RadioButton>(form, "rboRGB").Checked = true;
+                Assert.Equal(new[] { "10", "10", "10" }, Values(form, 10));
+                Assert.Equal("Blue", grid.Columns[3].HeaderText);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ValueFormatConvertsEveryValueBetweenDecimalAndHex()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.MainWindow();
+                Ui.Click(form, "mnuFileDefault");
+                Ui.Get<RadioButton>(form, "rboHexaDecimal").Checked = true;
+                Assert.Equal(new[] { "0x0A", "0x0A", "0x0A" }, Values(form, 10));
+                Assert.Equal("0xFF", Values(form, 255)[0]);
+                Ui.Get<RadioButton>(form, "rboDecimal").Checked = true;
+                Assert.Equal(new[] { "10", "10", "10" }, Values(form, 10));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ProjectNameRefusesCharactersNotAllowedInAFileName()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.MainWindow();
+                var name = Ui.Get<TextBox>(form, "txtProjectName");
+                using (var answers = new Answers())
+                {
+                    var slash = new KeyPressEventArgs('/');
+                    Ui.Call(form, "txtProjectName_KeyPress", name, slash);
+                    Assert.True(slash.Handled);
+                    var letter = new KeyPressEventArgs('b');
+                    Ui.Call(form, "txtProjectName_KeyPress", name, letter);
+                    Assert.False(letter.Handled);
+                    Assert.Equal(new[] { Ui.Text("QSDMXER036") }, answers.Messages);
+                }
+                name.Text = "Stage B";
+                Assert.Equal("Stage B", form.dsData.Tables["ProjectDetails"].Rows[0]["strProjectName"]);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ExitOffersToSaveAnEditedProjectThenQuits()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.MainWindow();
+                var grid = Ui.Get<DataGridView>(form, "dgrConfiguration");
+                using (var answers = new Answers(DialogResult.No))
+                {
+                    grid.CurrentCell = grid[1, 0];
+                    grid.BeginEdit(true);
+                    grid.EndEdit();
+                    Ui.Click(form, "mnuFileExit");
+                    Assert.Equal(new[] { Ui.Text("QSDMXMSG04") }, answers.Messages);
+                }
+                Assert.True(Ui.WaitFor(() => !form.Visible, 2000));
+            });
+        }
+
+        [Fact]
+        public void ClosingTheWindowOffersToSaveAnEditedProjectThenQuits()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.MainWindow();
+                var grid = Ui.Get<DataGridView>(form, "dgrConfiguration");
+                using (var answers = new Answers(DialogResult.No))
+                {
+                    grid.CurrentCell = grid[2, 5];
+                    grid.BeginEdit(true);
+                    grid.EndEdit();
+                    Ui.Call(form, "WndProc", Message.Create(form.Handle, 0x0112, (IntPtr)0xF060, IntPtr.Zero));
+                    Assert.Equal(new[] { Ui.Text("QSDMXMSG04") }, answers.Messages);
+                }
+                Assert.True(Ui.WaitFor(() => !form.Visible, 2000));
             });
         }
     }
