@@ -175,7 +175,6 @@ namespace QS_DMX_Color_Programming_Tool
                 // Exactly two rows are added: row 0 is Start and row 1 is End. Every other method
                 // indexes rows 0 and 1 directly.
                 this.dgrInterpolate.Rows.Add(2);
-                dgrInterpolate.ColumnHeadersHeight = 500;
             }
             catch (Exception ex)
             {
@@ -311,21 +310,19 @@ namespace QS_DMX_Color_Programming_Tool
                             // In hex mode the entry is normalised to "0x" plus upper-case digits,
                             // padded to two digits. For example "a" becomes "0x0A" and "0x1f"
                             // becomes "0x1F". Writing the value back raises this event again. On
-                            // that second pass "0x0A" is stripped and rebuilt to the same text, so
-                            // the loop stops.
+                            // that second pass "0x0A" is stripped and rebuilt to the same text,
+                            // which is not written again (Mono raises the event even for the same
+                            // text), so the loop stops.
                             if (strvalue.Contains("0x") || strvalue.Contains("0X"))
                             {
                                 strvalue = strvalue.Substring(2);
                             }
 
                             strvalue = strvalue.ToUpper();
-                            if (strvalue.Length == 1)
+                            string strHex = (strvalue.Length == 1 ? "0x0" : "0x") + strvalue;
+                            if (!strHex.Equals(dgrInterpolate.Rows[e.RowIndex].Cells[e.ColumnIndex].Value))
                             {
-                                dgrInterpolate.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0x0" + strvalue;
-                            }
-                            else
-                            {
-                                dgrInterpolate.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0x" + strvalue;
+                                dgrInterpolate.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = strHex;
                             }
                         }
 
