@@ -314,6 +314,9 @@ namespace QS_DMX_Color_Programming_Tool
             {
                 frmInterpolate interpolate = new frmInterpolate(culture, dsData);
                 interpolate.ShowDialog();
+                // Mono does not raise Activated when the dialog closes, so the swatches of the
+                // interpolated zones are repainted here.
+                dgrConfiguration_DataSourceChanged(null, null);
             }
             catch (cQUAMEDEXException qsException)
             {
@@ -896,7 +899,9 @@ namespace QS_DMX_Color_Programming_Tool
                 bDataLoading = true;
                 UpdateValues(true);
                 bDataLoading = false;
-
+                // Mono does not raise Activated when the dialog closes, so the swatches of the
+                // values read from the unit are repainted here.
+                dgrConfiguration_DataSourceChanged(null, null);
             }
             catch (Exception e)
             {
@@ -1324,6 +1329,9 @@ namespace QS_DMX_Color_Programming_Tool
                         dgrConfiguration.Rows[intGrid].Cells[4].Style.SelectionBackColor = colorConfigutation.SetColor(strValue1, strValue2, strValue3, bDecimal, bRGB);
                         intGrid++;
                     }
+                    // Mono does not redraw a cell when its style changes, so the grid is redrawn
+                    // once all swatches are set.
+                    dgrConfiguration.Invalidate();
                 }
             }
             catch (cQUAMEDEXException qsException)
