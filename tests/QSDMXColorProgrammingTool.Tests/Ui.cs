@@ -7,6 +7,10 @@ using System.Reflection;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
+
+// The tests share the program's forms and dialogs, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace QS_DMX_Color_Programming_Tool.Tests
 {
