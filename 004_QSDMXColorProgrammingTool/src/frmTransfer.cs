@@ -483,7 +483,9 @@ namespace QS_DMX_Color_Programming_Tool
                 // back on even if the search fails.
                 tmrDeviceCheck.Enabled = false ;
                 Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                this.cboDeviceID.DataSource = this.objComm.GetDMXDevices();
+                // The list holds a null for every slot that no unit filled, and the combo box
+                // takes no nulls, so only the serial numbers found are listed.
+                this.cboDeviceID.DataSource = Array.FindAll(this.objComm.GetDMXDevices(), strDevice => strDevice != null);
 
                 if (this.cboDeviceID.Items.Count == 0)
                 {
