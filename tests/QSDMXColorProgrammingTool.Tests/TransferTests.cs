@@ -1,0 +1,143 @@
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using QUAMEDEX.BusinessObjects;
+using QUAMEDEX.Common;
+using Xunit;
+
+namespace QS_DMX_Color_Programming_Tool.Tests
+{
+    /// <summary>
+    /// Jobs 13 to 16 and 19: the Transfer window, through cBOCommunication and the device
+    /// stand-in (a link with units 0012AB34 and 0056CD78)
+    /// </summary>
+    public class TransferTests
+    {
+        static frmTransfer Open(DataSet project)
+        {
+            var form = new frmTransfer(CultureInfo.CreateSpecificCulture("en-us"), project);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Transfer(frmTransfer form, string unit, bool write)
+        {
+            Ui.Click(form, "btnFindDMX");
+            Ui.Get<ComboBox>(form, "cboDeviceID").SelectedItem = unit;
+            Ui.Get<RadioButton>(form, write ? "rboWritetoDMX" : "rboReadfrmDMX").Checked = true;
+            Ui.Click(form, "btnStartTransfer");
+            var status = Ui.Get<Label>(form, "lblStatus");
+            Assert.True(Ui.WaitFor(() => status.Text != Ui.Text("QSDMXMSG05"), 20000));
+            Assert.Equal(Ui.Text("QSDMXMSG07"), status.Text);
+            Assert.Equal(100, Ui.Get<ProgressBar>(form, "prgbarTransferStatus").Value);
+        }
+
+        static string[] Zone(DataSet project, int zone)
+        {
+            return project.Tables["ZoneIntensity"].Rows[zone].ItemArray.Skip(1).Take(3).Select(v => v.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void ShowsTheInterfaceConnectedAndFindsTheUnitsOnTheLink()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open(new cBOColorConfigutation().CreateNewFile());
+                var connection = Ui.Get<Label>(form, "lblConectionStatus");
+                Assert.Equal(Ui.Text("QSDMXMSG08"), connection.Text);
+                Assert.Equal(Color.Green, connection.ForeColor);
+                Assert.Equal(5000, Ui.Get<Timer>(form, "tmrDeviceCheck").Interval);
+                Assert.False(Ui.Get<Button>(form, "btnStartTransfer").Enabled);
+
+                Ui.Click(form, "btnFindDMX");
+                Assert.Equal(new object[] { "0012AB34", "0056CD78" }, Ui.Get<ComboBox>(form, "cboDeviceID").Items.Cast<object>());
+                Assert.True(Ui.Get<Button>(form, "btnStartTransfer").Enabled);
+                Ui.Click(form, "btnTrClose");
+            });
+        }
+
+        [Fact]
+        public void WritesTheProjectToTheChosenUnitAndReadsItBack()
+        {
+            Ui.Run(() =>
+            {
+                var colors = new cBOColorConfigutation();
+                DataSet written = colors.GetDefaultRGBValues();
+                written.Tables["ZoneIntensity"].Rows[7]["strColor2"] = "200";
+                written.Tables["ProjectDetails"].Rows[0]["bIsRGB"] = false;
+                written = colors.DecimalToHex(colors.RGBCMYConvert(written));
+                written.Tables["ProjectDetails"].Rows[0]["bIsDecimal"] = false;
+                var form = Open(written);
+                Transfer(form, "0012AB34", true);
+                form.Close();
+
+                DataSet read = colors.CreateNewFile();
+                form = Open(read);
+                Transfer(form, "0012AB34", false);
+                Assert.Equal(new[] { "7", "200", "7" }, Zone(read, 7));
+                Assert.Equal(new[] { "255", "255", "255" }, Zone(read, 255));
+                Assert.True((bool)read.Tables["ProjectDetails"].Rows[0]["bIsRGB"] && (bool)read.Tables["ProjectDetails"].Rows[0]["bIsDecimal"]);
+
+                Ui.Get<ComboBox>(form, "cboDeviceID").SelectedItem = "0056CD78";
+                Transfer(form, "0056CD78", false);
+                Assert.Equal(new[] { "255", "255", "255" }, Zone(read, 7));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void StartWithNoUnitChosenAsksForOne()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open(new cBOColorConfigutation().CreateNewFile());
+                Ui.Click(form, "btnFindDMX");
+                Ui.Get<ComboBox>(form, "cboDeviceID").SelectedIndex = -1;
+                using (var answers = new Answers())
+                {
+                    Ui.Click(form, "btnStartTransfer");
+                    Assert.Equal(new[] { Ui.Text("QSDMXMSG06") }, answers.Messages);
+                }
+                Assert.Equal("", Ui.Get<Label>(form, "lblStatus").Text);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void TransferAsksFirstWhenZonesAreBlank()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.MainWindow();
+                using (var answers = new Answers(DialogResult.No))
+                {
+                    Ui.Click(main, "tstTransfer");
+                    Assert.Equal(new[] { Ui.Text("QSDMXMSG13") }, answers.Messages);
+                }
+                Assert.Empty(Application.OpenForms.OfType<frmTransfer>());
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void AReadFromASerialNotOnTheLinkEndsInNoReply()
+        {
+            var comm = new cBOCommunication();
+            cGlobalVariables.strSrlNo = new byte[] { 0x01, 0x02, 0x03, 0x04 };
+            cGlobalVariables.strSrcAddr = new byte[] { 0x00, 0x00, 0x40, 0x00 };
+            comm.ActivateLinkSniffer();
+            var error = Assert.Throws<cQUAMEDEXException>(() => comm.ReadFlashBytes());
+            comm.DeActivtLinkSniffer();
+            Assert.Equal("QSCOMERR09", error.QUAMEDEXErrorMessage);
+        }
+
+        [Fact]
+        public void GetsTheInterfaceLibrarysVersion()
+        {
+            Assert.Equal(3, new cBOCommunication().GetDLLVersion());
+        }
+    }
+}
