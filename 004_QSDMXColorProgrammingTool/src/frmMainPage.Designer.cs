@@ -41,6 +41,7 @@ namespace QS_DMX_Color_Programming_Tool
             this.mnuTransfer = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuTest = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuInterpolate = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.tstNew = new System.Windows.Forms.ToolStripButton();
             this.tstOpen = new System.Windows.Forms.ToolStripButton();
@@ -80,7 +81,8 @@ namespace QS_DMX_Color_Programming_Tool
             this.mnuFile,
             this.mnuTransfer,
             this.mnuTest,
-            this.mnuInterpolate});
+            this.mnuInterpolate,
+            this.helpMenu});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(850, 24);
@@ -187,6 +189,13 @@ namespace QS_DMX_Color_Programming_Tool
             this.mnuInterpolate.Size = new System.Drawing.Size(73, 20);
             this.mnuInterpolate.Text = "&Interpolate";
             this.mnuInterpolate.Click += new System.EventHandler(this.mnuInterpolate_Click);
+            // 
+            // helpMenu
+            // 
+            this.helpMenu.Name = "helpMenu";
+            this.helpMenu.Size = new System.Drawing.Size(40, 20);
+            this.helpMenu.Text = "&Help";
+            this.helpMenu.Click += new System.EventHandler(this.helpMenu_Click);
             // 
             // toolStrip
             // 
@@ -515,6 +524,7 @@ namespace QS_DMX_Color_Programming_Tool
         private System.Windows.Forms.ToolStripMenuItem mnuTransfer;
         private System.Windows.Forms.ToolStripMenuItem mnuInterpolate;
         private System.Windows.Forms.ToolStripMenuItem mnuTest;
+        private System.Windows.Forms.ToolStripMenuItem helpMenu;
         private System.Windows.Forms.ToolStripButton tstTransfer;
         private System.Windows.Forms.ToolStripStatusLabel tstDisclaimer;
         private System.Windows.Forms.ToolStripStatusLabel tstLabel;
