@@ -207,7 +207,7 @@ namespace QS_DMX_Color_Programming_Tool
                 }
                 else
                 {
-                    cMessageWindow.Show(rm.GetString("QSDMXMSG02"), MessageBoxIcon.Information);
+                    cMessageWindow.Show(rm.GetString("QSDMXMSG02", culture), MessageBoxIcon.Information);
                     // The flag is reset so the next click starts from "all entered" and gets
                     // re-evaluated.
                     bValEnterchk = true;

@@ -585,19 +585,18 @@ namespace QS_DMX_Color_Programming_Tool
 
                 if (!this.bEnable)
                 {
-                    // This call has no culture argument, so the lookup uses the thread's current
-                    // UI culture instead of this.culture.
-                    this.lblStatus.Text = this.rm.GetString("QSDMXMSG05");
+                    // The status texts are looked up in the culture handed over by the main window.
+                    this.lblStatus.Text = this.rm.GetString("QSDMXMSG05", this.culture);
                 }
                 else
                 {
                     if (this.bTransferComplete)
                     {
-                        this.lblStatus.Text = this.rm.GetString("QSDMXMSG07");
+                        this.lblStatus.Text = this.rm.GetString("QSDMXMSG07", this.culture);
                     }
                     else
                     {
-                        this.lblStatus.Text = this.rm.GetString("QSDMXMSG12");
+                        this.lblStatus.Text = this.rm.GetString("QSDMXMSG12", this.culture);
                     }
                 }
             }
