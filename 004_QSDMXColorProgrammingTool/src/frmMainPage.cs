@@ -755,6 +755,8 @@ namespace QS_DMX_Color_Programming_Tool
                         dgrConfiguration.Columns[2].HeaderText = rm.GetString("txtMagenta", culture);
                         dgrConfiguration.Columns[3].HeaderText = rm.GetString("txtYellow", culture);
                     }
+                    // Mono does not redraw a header when its text changes.
+                    dgrConfiguration.Invalidate();
                 }
             }
             catch (Exception e)
