@@ -1718,9 +1718,17 @@ namespace QS_DMX_Color_Programming_Tool
         private void lnkBelridor_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The link target is read from the "url" application setting and opened with the
-            // shell's default handler.
+            // shell's default handler. Mono does not find that handler for a URL itself, so there
+            // it is handed to the desktop's xdg-open.
             string strURL = ConfigurationSettings.AppSettings["url"];
-            System.Diagnostics.Process.Start(strURL);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", strURL);
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(strURL);
+            }
         }
 
     }
