@@ -244,6 +244,32 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         }
 
         [Fact]
+        public void TheVendorLinkOpensTheUrlSettingWithTheDesktopsHandler()
+        {
+            string folder = Path.GetDirectoryName(TempFile("xdg-open"));
+            string opened = TempFile("opened.txt");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$@\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = Ui.MainWindow();
+                    Ui.Call(form, "lnkBelridor_LinkClicked", null, null);
+                    Assert.True(Ui.WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0, 5000));
+                    form.Close();
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal("http://www.vendor.example", File.ReadAllText(opened).Trim());
+        }
+
+        [Fact]
         public void ExitOffersToSaveAnEditedProjectThenQuits()
         {
             Ui.Run(() =>

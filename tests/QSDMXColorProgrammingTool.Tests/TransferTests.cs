@@ -135,6 +135,23 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         }
 
         [Fact]
+        public void TheDeviceTrafficIsAppendedToTheLogFileOneTimeStampedLineAMessage()
+        {
+            string log = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "ErrorLog.txt");
+            System.IO.File.AppendAllText(log, "earlier line\n");
+            new cBOCommunication().GetDMXDevices();
+            string[] lines = System.IO.File.ReadAllLines(log);
+            int start = System.Array.LastIndexOf(lines, "earlier line");
+            string[] added = lines.Skip(start + 1).ToArray();
+            Assert.True(start >= 0);
+            Assert.All(added, line => Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d \S", line));
+            Assert.EndsWith(" ActivateLinkSniffer 255", added[0]);
+            Assert.EndsWith(" InfoDump Request 0x00 0xFF 0xFF 0xFF 0xFF 0xFF 0x01 0x1B ", added[1]);
+            Assert.Contains(" InfoDump Response 0x00 0x56 0xCD 0x78 0x21 ", added[3]);
+            Assert.EndsWith(" DeActivtLinkSniffer 255", added.Last());
+        }
+
+        [Fact]
         public void GetsTheInterfaceLibrarysVersion()
         {
             Assert.Equal(3, new cBOCommunication().GetDLLVersion());
