@@ -38,8 +38,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             Ui.Run(() =>
             {
                 CultureInfo german = CultureInfo.CreateSpecificCulture("de-de");
-                var interpolate = new frmInterpolate(german, new cBOColorConfigutation().CreateNewFile());
-                interpolate.Show();
+                var interpolate = Ui.Shown(new frmInterpolate(german, new cBOColorConfigutation().CreateNewFile()));
                 using (var answers = new Answers())
                 {
                     Ui.Click(interpolate, "btnInterpolate");
@@ -47,8 +46,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 }
                 interpolate.Close();
 
-                var transfer = new frmTransfer(german, new cBOColorConfigutation().CreateNewFile());
-                transfer.Show();
+                var transfer = Ui.Shown(new frmTransfer(german, new cBOColorConfigutation().CreateNewFile()));
                 Ui.Click(transfer, "btnFindDMX");
                 Ui.Click(transfer, "btnStartTransfer");
                 var status = Ui.Get<Label>(transfer, "lblStatus");

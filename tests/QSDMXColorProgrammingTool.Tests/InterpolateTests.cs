@@ -1,6 +1,5 @@
 using System.Data;
 using System.Drawing;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using QUAMEDEX.BusinessObjects;
@@ -13,14 +12,6 @@ namespace QS_DMX_Color_Programming_Tool.Tests
     /// </summary>
     public class InterpolateTests
     {
-        static frmInterpolate Open(DataSet project)
-        {
-            var form = new frmInterpolate(CultureInfo.CreateSpecificCulture("en-us"), project);
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         /// <summary>
         /// Types start and end into the window's grid, as a user does cell by cell
         /// </summary>
@@ -34,18 +25,13 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             }
         }
 
-        static string[] Zone(DataSet project, int zone)
-        {
-            return project.Tables["ZoneIntensity"].Rows[zone].ItemArray.Skip(1).Take(3).Select(v => v.ToString()).ToArray();
-        }
-
         [Fact]
         public void FillsTheZonesFromStartToEndLinearlyAfterConfirmation()
         {
             Ui.Run(() =>
             {
                 DataSet project = new cBOColorConfigutation().GetDefaultRGBValues();
-                var form = Open(project);
+                var form = Ui.Shown(new frmInterpolate(Ui.English, project));
                 var grid = Ui.Get<DataGridView>(form, "dgrInterpolate");
                 Assert.True(grid.ColumnHeadersHeight < grid.Height, "the headers leave room for the rows");
                 Enter(form, new[] { "10", "0", "0", "0" }, new[] { "14", "100", "200", "40" });
@@ -54,12 +40,12 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                     Ui.Click(form, "btnInterpolate");
                     Assert.Equal(new[] { Ui.Text("QSDMXMSG01") }, answers.Messages);
                 }
-                Assert.Equal(new[] { "9", "9", "9" }, Zone(project, 9));
-                Assert.Equal(new[] { "0", "0", "0" }, Zone(project, 10));
-                Assert.Equal(new[] { "25", "50", "10" }, Zone(project, 11));
-                Assert.Equal(new[] { "75", "150", "30" }, Zone(project, 13));
-                Assert.Equal(new[] { "100", "200", "40" }, Zone(project, 14));
-                Assert.Equal(new[] { "15", "15", "15" }, Zone(project, 15));
+                Assert.Equal(new[] { "9", "9", "9" }, Ui.Zone(project, 9));
+                Assert.Equal(new[] { "0", "0", "0" }, Ui.Zone(project, 10));
+                Assert.Equal(new[] { "25", "50", "10" }, Ui.Zone(project, 11));
+                Assert.Equal(new[] { "75", "150", "30" }, Ui.Zone(project, 13));
+                Assert.Equal(new[] { "100", "200", "40" }, Ui.Zone(project, 14));
+                Assert.Equal(new[] { "15", "15", "15" }, Ui.Zone(project, 15));
                 Assert.False(form.Visible);
             });
         }
@@ -72,16 +58,16 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 var colors = new cBOColorConfigutation();
                 DataSet project = colors.DecimalToHex(colors.GetDefaultRGBValues());
                 project.Tables["ProjectDetails"].Rows[0]["bIsDecimal"] = false;
-                var form = Open(project);
+                var form = Ui.Shown(new frmInterpolate(Ui.English, project));
                 Enter(form, new[] { "20", "0", "a", "0x0" }, new[] { "24", "ff", "1E", "80" });
                 var grid = Ui.Get<DataGridView>(form, "dgrInterpolate");
                 Assert.Equal(new object[] { "0x00", "0x0A", "0x00" }, new[] { grid[1, 0].Value, grid[2, 0].Value, grid[3, 0].Value });
                 Assert.Equal(Color.FromArgb(255, 30, 128).ToArgb(), grid[4, 1].Style.BackColor.ToArgb());
                 using (new Answers(DialogResult.Yes))
                     Ui.Click(form, "btnInterpolate");
-                Assert.Equal(new[] { "0x40", "0x0F", "0x20" }, Zone(project, 21));
-                Assert.Equal(new[] { "0xFF", "0x1E", "0x80" }, Zone(project, 24));
-                Assert.Equal(new[] { "0x13", "0x13", "0x13" }, Zone(project, 19));
+                Assert.Equal(new[] { "0x40", "0x0F", "0x20" }, Ui.Zone(project, 21));
+                Assert.Equal(new[] { "0xFF", "0x1E", "0x80" }, Ui.Zone(project, 24));
+                Assert.Equal(new[] { "0x13", "0x13", "0x13" }, Ui.Zone(project, 19));
             });
         }
 
@@ -91,7 +77,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             Ui.Run(() =>
             {
                 DataSet project = new cBOColorConfigutation().GetDefaultRGBValues();
-                var form = Open(project);
+                var form = Ui.Shown(new frmInterpolate(Ui.English, project));
                 var grid = Ui.Get<DataGridView>(form, "dgrInterpolate");
                 Enter(form, new[] { "30", "1", "2", "3" }, new[] { "20", "4", "5", "6" });
                 Assert.Null(grid[0, 0].Value);
@@ -105,7 +91,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                     Assert.Equal(new[] { Ui.Text("QSDMXMSG02") }, answers.Messages);
                 }
                 Assert.True(form.Visible);
-                Assert.Equal(new[] { "30", "30", "30" }, Zone(project, 30));
+                Assert.Equal(new[] { "30", "30", "30" }, Ui.Zone(project, 30));
                 form.Close();
             });
         }

@@ -19,8 +19,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
 
         static string[] Values(frmMainPage form, int zone)
         {
-            DataRow row = Zones(form)[zone];
-            return new[] { row[1].ToString(), row[2].ToString(), row[3].ToString() };
+            return Ui.Zone(form.dsData, zone);
         }
 
         static string TempFile(string name)

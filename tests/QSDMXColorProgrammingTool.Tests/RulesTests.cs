@@ -27,11 +27,6 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             return project;
         }
 
-        static string[] Zone(DataSet project, int zone)
-        {
-            return project.Tables["ZoneIntensity"].Rows[zone].ItemArray.Skip(1).Take(3).Select(v => v.ToString()).ToArray();
-        }
-
         [Fact]
         public void ANewProjectHasItsTablesInOrderAnd256BlankZones()
         {
@@ -89,16 +84,16 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         {
             DataSet project = Project(true, true, new[] { "10", "", "255" }, new[] { "0", "128", "1" });
             DataSet hex = colors.DecimalToHex(project);
-            Assert.Equal(new[] { "10", "", "255" }, Zone(project, 0));
-            Assert.Equal(new[] { "0x0A", "", "0xFF" }, Zone(hex, 0));
-            Assert.Equal(new[] { "0x00", "0x80", "0x01" }, Zone(colors.DecimalToHex(hex), 1));
+            Assert.Equal(new[] { "10", "", "255" }, Ui.Zone(project, 0));
+            Assert.Equal(new[] { "0x0A", "", "0xFF" }, Ui.Zone(hex, 0));
+            Assert.Equal(new[] { "0x00", "0x80", "0x01" }, Ui.Zone(colors.DecimalToHex(hex), 1));
 
             hex.Tables["ProjectDetails"].Rows[0]["bIsDecimal"] = false;
-            Assert.Equal(new[] { "0xF5", "", "0x00" }, Zone(colors.RGBCMYConvert(hex), 0));
-            Assert.Equal(new[] { "245", "", "0" }, Zone(colors.HexToDec(hex), 0));
+            Assert.Equal(new[] { "0xF5", "", "0x00" }, Ui.Zone(colors.RGBCMYConvert(hex), 0));
+            Assert.Equal(new[] { "245", "", "0" }, Ui.Zone(colors.HexToDec(hex), 0));
 
-            Assert.Equal(new[] { "255", "127", "254" }, Zone(colors.RGBCMYConvert(project), 1));
-            Assert.Equal(new[] { "0", "128", "1" }, Zone(colors.RGBCMYConvert(project), 1));
+            Assert.Equal(new[] { "255", "127", "254" }, Ui.Zone(colors.RGBCMYConvert(project), 1));
+            Assert.Equal(new[] { "0", "128", "1" }, Ui.Zone(colors.RGBCMYConvert(project), 1));
         }
 
         [Fact]
@@ -120,15 +115,15 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             points.Rows[0].ItemArray = new object[] { 5, "0", "0", "0", null };
             points.Rows[1].ItemArray = new object[] { 3, "9", "9", "9", null };
             new cBOInterpolate().InterpoCalc(project);
-            Assert.Equal(new[] { "0", "0", "0" }, Zone(project, 5));
-            Assert.Equal(new[] { "", "", "" }, Zone(project, 4));
+            Assert.Equal(new[] { "0", "0", "0" }, Ui.Zone(project, 5));
+            Assert.Equal(new[] { "", "", "" }, Ui.Zone(project, 4));
 
             points.Rows[0].ItemArray = new object[] { 0, "0", "10", "0", null };
             points.Rows[1].ItemArray = new object[] { 4, "10", "10", "2", null };
             new cBOInterpolate().InterpoCalc(project);
-            Assert.Equal(new[] { "2", "10", "0" }, Zone(project, 1));
-            Assert.Equal(new[] { "5", "10", "1" }, Zone(project, 2));
-            Assert.Equal(new[] { "10", "10", "2" }, Zone(project, 4));
+            Assert.Equal(new[] { "2", "10", "0" }, Ui.Zone(project, 1));
+            Assert.Equal(new[] { "5", "10", "1" }, Ui.Zone(project, 2));
+            Assert.Equal(new[] { "10", "10", "2" }, Ui.Zone(project, 4));
         }
 
         [Fact]
@@ -137,8 +132,8 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             DataSet project = Project(false, false);
             cGlobalVariables.strDevicesRGB = Enumerable.Range(0, 768).Select(i => (i % 256).ToString()).ToArray();
             new cBOCommunication().DataTods(project);
-            Assert.Equal(new[] { "6", "7", "8" }, Zone(project, 2));
-            Assert.Equal(new[] { "253", "254", "255" }, Zone(project, 255));
+            Assert.Equal(new[] { "6", "7", "8" }, Ui.Zone(project, 2));
+            Assert.Equal(new[] { "253", "254", "255" }, Ui.Zone(project, 255));
             Assert.True((bool)project.Tables["ProjectDetails"].Rows[0]["bIsRGB"] && (bool)project.Tables["ProjectDetails"].Rows[0]["bIsDecimal"]);
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
 using QUAMEDEX.BusinessObjects;
 using Xunit;
@@ -13,14 +12,6 @@ namespace QS_DMX_Color_Programming_Tool.Tests
     /// </summary>
     public class TestWindowTests
     {
-        static frmTestColor Open(DataSet project)
-        {
-            var form = new frmTestColor(project, CultureInfo.CreateSpecificCulture("en-us"));
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         static bool[] Enabled(frmTestColor form, params string[] buttons)
         {
             return Array.ConvertAll(buttons, name => Ui.Get<Button>(form, name).Enabled);
@@ -31,7 +22,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         {
             Ui.Run(() =>
             {
-                var form = Open(new cBOColorConfigutation().GetDefaultRGBValues());
+                var form = Ui.Shown(new frmTestColor(new cBOColorConfigutation().GetDefaultRGBValues(), Ui.English));
                 var zone = Ui.Get<Label>(form, "lblZoneIntensity");
                 Assert.Equal("0", zone.Text);
                 Assert.Equal(Color.FromArgb(0, 0, 0).ToArgb(), form.BackColor.ToArgb());
@@ -67,7 +58,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         {
             Ui.Run(() =>
             {
-                var form = Open(new cBOColorConfigutation().CreateNewFile());
+                var form = Ui.Shown(new frmTestColor(new cBOColorConfigutation().CreateNewFile(), Ui.English));
                 Assert.Equal(SystemColors.Control.ToArgb(), form.BackColor.ToArgb());
                 var notDefined = Ui.Get<Label>(form, "lblNotDefined");
                 Assert.True(notDefined.Visible);
@@ -81,7 +72,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         {
             Ui.Run(() =>
             {
-                var form = Open(new cBOColorConfigutation().GetDefaultRGBValues());
+                var form = Ui.Shown(new frmTestColor(new cBOColorConfigutation().GetDefaultRGBValues(), Ui.English));
                 Rectangle bounds = form.Bounds;
                 Ui.Call(form, "WndProc", Message.Create(form.Handle, 0x0112, (IntPtr)0xF030, IntPtr.Zero));
                 Application.DoEvents();

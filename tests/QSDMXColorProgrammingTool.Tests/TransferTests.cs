@@ -1,6 +1,5 @@
 using System.Data;
 using System.Drawing;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using QUAMEDEX.BusinessObjects;
@@ -15,14 +14,6 @@ namespace QS_DMX_Color_Programming_Tool.Tests
     /// </summary>
     public class TransferTests
     {
-        static frmTransfer Open(DataSet project)
-        {
-            var form = new frmTransfer(CultureInfo.CreateSpecificCulture("en-us"), project);
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         static void Transfer(frmTransfer form, string unit, bool write)
         {
             Ui.Click(form, "btnFindDMX");
@@ -35,17 +26,12 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             Assert.Equal(100, Ui.Get<ProgressBar>(form, "prgbarTransferStatus").Value);
         }
 
-        static string[] Zone(DataSet project, int zone)
-        {
-            return project.Tables["ZoneIntensity"].Rows[zone].ItemArray.Skip(1).Take(3).Select(v => v.ToString()).ToArray();
-        }
-
         [Fact]
         public void ShowsTheInterfaceConnectedAndFindsTheUnitsOnTheLink()
         {
             Ui.Run(() =>
             {
-                var form = Open(new cBOColorConfigutation().CreateNewFile());
+                var form = Ui.Shown(new frmTransfer(Ui.English, new cBOColorConfigutation().CreateNewFile()));
                 var connection = Ui.Get<Label>(form, "lblConectionStatus");
                 Assert.Equal(Ui.Text("QSDMXMSG08"), connection.Text);
                 Assert.Equal(Color.Green, connection.ForeColor);
@@ -70,20 +56,20 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 written.Tables["ProjectDetails"].Rows[0]["bIsRGB"] = false;
                 written = colors.DecimalToHex(colors.RGBCMYConvert(written));
                 written.Tables["ProjectDetails"].Rows[0]["bIsDecimal"] = false;
-                var form = Open(written);
+                var form = Ui.Shown(new frmTransfer(Ui.English, written));
                 Transfer(form, "0012AB34", true);
                 form.Close();
 
                 DataSet read = colors.CreateNewFile();
-                form = Open(read);
+                form = Ui.Shown(new frmTransfer(Ui.English, read));
                 Transfer(form, "0012AB34", false);
-                Assert.Equal(new[] { "7", "200", "7" }, Zone(read, 7));
-                Assert.Equal(new[] { "255", "255", "255" }, Zone(read, 255));
+                Assert.Equal(new[] { "7", "200", "7" }, Ui.Zone(read, 7));
+                Assert.Equal(new[] { "255", "255", "255" }, Ui.Zone(read, 255));
                 Assert.True((bool)read.Tables["ProjectDetails"].Rows[0]["bIsRGB"] && (bool)read.Tables["ProjectDetails"].Rows[0]["bIsDecimal"]);
 
                 Ui.Get<ComboBox>(form, "cboDeviceID").SelectedItem = "0056CD78";
                 Transfer(form, "0056CD78", false);
-                Assert.Equal(new[] { "255", "255", "255" }, Zone(read, 7));
+                Assert.Equal(new[] { "255", "255", "255" }, Ui.Zone(read, 7));
                 form.Close();
             });
         }
@@ -93,7 +79,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         {
             Ui.Run(() =>
             {
-                var form = Open(new cBOColorConfigutation().CreateNewFile());
+                var form = Ui.Shown(new frmTransfer(Ui.English, new cBOColorConfigutation().CreateNewFile()));
                 Ui.Click(form, "btnFindDMX");
                 Ui.Get<ComboBox>(form, "cboDeviceID").SelectedIndex = -1;
                 using (var answers = new Answers())

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -56,14 +57,31 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         }
 
         /// <summary>
+        /// The culture the main window hands to the windows it opens, until Help switches it
+        /// </summary>
+        public static readonly CultureInfo English = CultureInfo.CreateSpecificCulture("en-us");
+
+        /// <summary>
         /// The main window as Program starts it, shown
         /// </summary>
         public static frmMainPage MainWindow()
         {
-            var form = new frmMainPage();
+            return Shown(new frmMainPage());
+        }
+
+        public static T Shown<T>(T form) where T : Form
+        {
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>
+        /// The three values of a zone, as text
+        /// </summary>
+        public static string[] Zone(DataSet project, int zone)
+        {
+            return project.Tables["ZoneIntensity"].Rows[zone].ItemArray.Skip(1).Take(3).Select(v => v.ToString()).ToArray();
         }
 
         public static T Get<T>(object owner, string field)
