@@ -42,6 +42,7 @@ namespace QS_DMX_Color_Programming_Tool
         bool bTransferComplete;
         string strSerialNo = string.Empty ;
         private delegate void updateStatus();
+        private delegate DataSet updateData(DataSet dsData);
 
         ResourceManager rm = new ResourceManager("QS_DMX_Color_Programming_Tool.Resource.res", Assembly.GetExecutingAssembly());
 
@@ -162,8 +163,9 @@ namespace QS_DMX_Color_Programming_Tool
                     }
                 }
                 // Converts the bytes into dsTrans only after all 12 blocks are read. A failure
-                // partway through leaves dsTrans untouched.
-                this.objComm.DataTods(this.dsTrans);
+                // partway through leaves dsTrans untouched. dsTrans is bound to the main window's
+                // grid, so it is filled on the UI thread.
+                this.Invoke(new updateData(this.objComm.DataTods), this.dsTrans);
             }
             catch (cQUAMEDEXException appEx)
             {

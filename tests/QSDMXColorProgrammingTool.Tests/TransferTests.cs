@@ -60,9 +60,16 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 Transfer(form, "0012AB34", true);
                 form.Close();
 
-                DataSet read = colors.CreateNewFile();
+                // Read into the project the main window's grid is bound to, as the program does;
+                // the values must reach it on the UI thread, where the grid paints.
+                var main = Ui.MainWindow();
+                DataSet read = main.dsData;
+                var ui = System.Threading.Thread.CurrentThread;
+                int changesOffTheUiThread = 0;
+                read.Tables["ZoneIntensity"].ColumnChanged += (sender, e) => changesOffTheUiThread += System.Threading.Thread.CurrentThread == ui ? 0 : 1;
                 form = Ui.Shown(new frmTransfer(Ui.English, read));
                 Transfer(form, "0012AB34", false);
+                Assert.Equal(0, changesOffTheUiThread);
                 Assert.Equal(new[] { "7", "200", "7" }, Ui.Zone(read, 7));
                 Assert.Equal(new[] { "255", "255", "255" }, Ui.Zone(read, 255));
                 Assert.True((bool)read.Tables["ProjectDetails"].Rows[0]["bIsRGB"] && (bool)read.Tables["ProjectDetails"].Rows[0]["bIsDecimal"]);
@@ -71,6 +78,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 Transfer(form, "0056CD78", false);
                 Assert.Equal(new[] { "255", "255", "255" }, Ui.Zone(read, 7));
                 form.Close();
+                main.Close();
             });
         }
 
