@@ -1479,6 +1479,35 @@ namespace QS_DMX_Color_Programming_Tool
         }
 
         /// <summary>
+        /// Overrided ProcessKeyPreview
+        /// </summary>
+        /// <param name="m">Parameter type - "Message"</param>
+        /// <returns>Return Value - "bool"</returns>
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            // For Mono: its grid opens the current cell's edit box for the keys A to Z, Ctrl held
+            // or not, as they go down and as they come up, before it raises KeyDown. So C and V on
+            // the grid itself are taken here: Ctrl+C or Ctrl+V going down (WM_KEYDOWN, 0x0100)
+            // runs the grid's copy and paste, and C or V coming up (WM_KEYUP, 0x0101, Ctrl often
+            // let go first) is dropped. A cell being edited has the focus in its edit box, which
+            // keeps its own copy and paste.
+            Keys keyCode = (Keys)m.WParam.ToInt32();
+            if (dgrConfiguration.Focused && (keyCode == Keys.C || keyCode == Keys.V))
+            {
+                if (m.Msg == 0x0100 && ModifierKeys == Keys.Control)
+                {
+                    dgrConfiguration_KeyDown(dgrConfiguration, new KeyEventArgs(Keys.Control | keyCode));
+                    return true;
+                }
+                if (m.Msg == 0x0101)
+                {
+                    return true;
+                }
+            }
+            return base.ProcessKeyPreview(ref m);
+        }
+
+        /// <summary>
         /// Data grid leave event
         /// </summary>
         /// <param name="sender">Parameter type - "object"</param>

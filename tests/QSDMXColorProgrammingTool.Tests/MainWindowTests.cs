@@ -163,11 +163,14 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 Assert.Equal(new[] { "0", "200", "100" }, Values(form, 3));
                 Assert.Equal(System.Drawing.Color.FromArgb(0, 200, 100).ToArgb(), grid[4, 3].Style.BackColor.ToArgb());
 
+                // Ctrl+C and Ctrl+V are pressed on the grid, as a user's keys arrive
+                grid.Focus();
                 grid.ClearSelection();
                 grid[1, 3].Selected = grid[2, 3].Selected = grid[3, 3].Selected = true;
-                Ui.Call(form, "dgrConfiguration_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.C));
+                Ui.Press(grid, "^c");
                 grid.CurrentCell = grid[1, 7];
-                Ui.Call(form, "dgrConfiguration_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.V));
+                Ui.Press(grid, "^v");
+                Assert.False(grid.IsCurrentCellInEditMode);
                 Assert.Equal(new[] { "0", "200", "100" }, Values(form, 7));
 
                 grid.ClearSelection();

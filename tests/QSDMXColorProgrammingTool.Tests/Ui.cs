@@ -117,6 +117,21 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         }
 
         /// <summary>
+        /// Presses keys (in SendKeys' notation) on a control as typed keys arrive: Mono's SendKeys
+        /// queues them as X key events for the control, and the message loop hands them on.
+        /// SendKeys itself looks for the active window, which Mono learns from a window manager.
+        /// </summary>
+        public static void Press(Control control, string keys)
+        {
+            const BindingFlags Statics = BindingFlags.Static | BindingFlags.NonPublic;
+            typeof(SendKeys).GetMethod("Parse", Statics).Invoke(null, new object[] { keys });
+            var queued = (System.Collections.Queue)typeof(SendKeys).GetField("keys", Statics).GetValue(null);
+            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", Statics).Invoke(null, new object[] { control.Handle, queued });
+            queued.Clear();
+            Application.DoEvents();
+        }
+
+        /// <summary>
         /// The text the program shows for a resource key, in English or in the given culture
         /// </summary>
         public static string Text(string key, string culture = "en-US")
