@@ -18,6 +18,7 @@ namespace QS_DMX_Color_Programming_Tool
         FormState formState = new FormState();
         int iZoneIntensity;
         bool bMaximized;
+        bool bCoveredScreen;
         string strTransition = string.Empty;
         DataSet dsData;
         ResourceManager rm = new ResourceManager("QS_DMX_Color_Programming_Tool.Resource.res", typeof(frmTestColor).Assembly);
@@ -167,6 +168,27 @@ namespace QS_DMX_Color_Programming_Tool
                 cWriteLog.WriteErrorLog("QSDMXER100", ex);
                 cMessageWindow.Show(rm.GetString("QSDMXER100",culture), MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// Event called when the form is resized
+        /// </summary>
+        /// <param name="e">Instance containing the event data</param>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            // For Mono: it sends no SC_MAXIMIZE when the window manager maximises the form, so
+            // the form growing to the size of the screen's working area is handed to WndProc as
+            // that message. Only the change counts: after Restore the window manager still holds
+            // the form maximised, and its late resizes must not bring back the full-screen state.
+            Size workArea = Screen.FromControl(this).WorkingArea.Size;
+            bool bCovers = Width >= workArea.Width && Height >= workArea.Height;
+            if (Environment.OSVersion.Platform == PlatformID.Unix && bCovers && !bCoveredScreen && !bMaximized)
+            {
+                Message msg = Message.Create(Handle, 0x0112, (IntPtr)0xF030, IntPtr.Zero);
+                WndProc(ref msg);
+            }
+            bCoveredScreen = bCovers;
         }
 
         /// <summary>

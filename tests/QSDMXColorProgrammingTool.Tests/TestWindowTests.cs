@@ -73,8 +73,9 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             Ui.Run(() =>
             {
                 var form = Ui.Shown(new frmTestColor(new cBOColorConfigutation().GetDefaultRGBValues(), Ui.English));
-                Rectangle bounds = form.Bounds;
-                Ui.Call(form, "WndProc", Message.Create(form.Handle, 0x0112, (IntPtr)0xF030, IntPtr.Zero));
+                Rectangle normal = form.Bounds, workArea = Screen.FromControl(form).WorkingArea;
+                // Under Mono a window manager's maximise arrives as the new size alone
+                form.Bounds = workArea;
                 Application.DoEvents();
                 Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
                 Assert.Equal(Screen.FromControl(form).Bounds, form.Bounds);
@@ -84,8 +85,19 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 Assert.True((bool)Ui.Call(form, "ProcessCmdKey", escape, Keys.Escape));
                 Application.DoEvents();
                 Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
-                Assert.Equal(bounds, form.Bounds);
+                Assert.Equal(workArea, form.Bounds);
                 Assert.False(Ui.Get<Button>(form, "btnCancel").Visible);
+
+                // The window manager's late resize of the window it still holds maximised
+                form.Bounds = new Rectangle(workArea.X, workArea.Y, workArea.Width + 8, workArea.Height + 8);
+                Application.DoEvents();
+                Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
+
+                // Restored by the window manager and maximised again
+                form.Bounds = normal;
+                form.Bounds = workArea;
+                Application.DoEvents();
+                Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
                 form.Close();
             });
         }
