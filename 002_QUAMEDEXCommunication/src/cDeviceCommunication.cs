@@ -173,7 +173,7 @@ namespace QUAMEDEX.Communication
                 bytRead[7] = 0x1B; //InfoDump
 
                 cWriteLog.WriteErrorLog("InfoDump Request", GetStringdata(bytRead));
-                byte bytResult = USB_DLL_TransmitQsPacket(bytRead, '8');
+                byte bytResult = USB_DLL_TransmitQsPacket(bytRead, Convert.ToChar(8));
 
                 if (bytResult == 255)
                     return true;
@@ -217,8 +217,8 @@ namespace QUAMEDEX.Communication
 
         /// <summary>
         /// Collects the serial numbers of DMX units that answered the InfoDump broadcast, one per
-        /// received packet. The array is sized for 10 entries, and a slot is filled only when the
-        /// label and type bytes match. Unused slots stay null.
+        /// received packet. The array starts with 10 entries and grows by 10 when full, and a slot
+        /// is filled only when the label and type bytes match. Unused slots stay null.
         /// </summary>
         private string[] GetDMXinLink()
         {
@@ -269,6 +269,8 @@ namespace QUAMEDEX.Communication
                                 )
                             {
 
+                                if (intArrayCount == strDeviceSlNoLocal.Length)
+                                    Array.Resize(ref strDeviceSlNoLocal, intArrayCount + 10);
                                 strDeviceSlNoLocal[intArrayCount] = strSerialNumber;
                                 intArrayCount++;
                             }
@@ -326,7 +328,7 @@ namespace QUAMEDEX.Communication
                 read[13] = 0x40;
 
                 cWriteLog.WriteErrorLog("ReadFlashBytes Request", GetStringdata(read));
-                byte bytResult = USB_DLL_TransmitQsPacket(read, 'E');
+                byte bytResult = USB_DLL_TransmitQsPacket(read, Convert.ToChar(14));
 
                 if (bytResult == 255)
                     return true;
@@ -389,10 +391,9 @@ namespace QUAMEDEX.Communication
 
                     if (bytResponse == 0xFF)
                     {
-                        // intBytePointer is not reset for each received packet. The first label is
-                        // read at offset 4, and later ones at the running offset. The serial
-                        // number check reads the four bytes just before the label.
-                        intBytePointer += 0x04;
+                        // Each received packet has its label at offset 4. The serial number check
+                        // reads the four bytes just before the label.
+                        intBytePointer = 0x04;
                         bytInfoLbl = bytArrayDataPacket[intBytePointer];
                         bytInfoPacketLenght = bytArrayDataPacket[intBytePointer + 1];
 
@@ -553,9 +554,8 @@ namespace QUAMEDEX.Communication
                     }
                 }
 
-                // This is the packet length passed to the native call as a char. Here it is the
-                // character with code 78, which matches bytArray.Length. The other transmit calls
-                // pass the characters '8' and 'E', whose codes are 56 and 69.
+                // This is the packet length passed to the native call as a char: the character
+                // with code 78, which matches bytArray.Length, as 8 and 14 do in the other calls.
                 char bytIterat = Convert.ToChar(78);
                 cWriteLog.WriteErrorLog("WriteFlashBytes", GetStringdata(bytArray));
                 bytResult = USB_DLL_TransmitQsPacket(bytArray, bytIterat);

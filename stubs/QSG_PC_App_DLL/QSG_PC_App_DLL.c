@@ -87,11 +87,11 @@ unsigned char USB_DLL_DeactivateLinkSnifferMode(void)
     return OK;
 }
 
-/* The kind of packet is told by its header bytes; size is not used. */
+/* The interface puts size bytes on the link. The kind of packet is told by its header bytes,
+   and a unit takes a packet only at the length of its kind. */
 unsigned char USB_DLL_TransmitQsPacket(const unsigned char *packet, char size)
 {
-    (void)size;
-    if (packet[7] == 0x1B && packet[6] == 0x01) {
+    if (size == 8 && packet[7] == 0x1B && packet[6] == 0x01) {
         /* InfoDump broadcast (8 bytes): every unit answers with its unit type */
         for (int i = 0; i < UNIT_COUNT; i++) {
             unsigned char *reply = queue_reply(&units[i], 0x10);
@@ -104,7 +104,7 @@ unsigned char USB_DLL_TransmitQsPacket(const unsigned char *packet, char size)
         }
         return OK;
     }
-    if (packet[7] == 0x03) {
+    if (size == 78 && packet[7] == 0x03) {
         /* Flash write (78 bytes): 64 bytes from byte 14 stored at the address in bytes 9-12 */
         struct unit *unit = find_unit(packet + 1);
         unsigned int address = address_of(packet + 9);
@@ -112,7 +112,7 @@ unsigned char USB_DLL_TransmitQsPacket(const unsigned char *packet, char size)
             memcpy(unit->flash + address, packet + 14, BLOCK_SIZE);
         return OK;
     }
-    if (packet[7] == 0x01 && packet[8] == 0x06) {
+    if (size == 14 && packet[7] == 0x01 && packet[8] == 0x06) {
         /* Flash read (14 bytes): the unit answers with 64 bytes from the address in bytes 9-12 */
         struct unit *unit = find_unit(packet + 1);
         unsigned int address = address_of(packet + 9);

@@ -146,6 +146,28 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         }
 
         [Fact]
+        public void EveryPacketOnTheLinkIsReadFromItsStart()
+        {
+            // Eleven answers and more to a search, here from searches before it
+            var link = new QUAMEDEX.Communication.cDeviceCommunication();
+            var comm = new cBOCommunication();
+            comm.ActivateLinkSniffer();
+            for (int search = 0; search < 5; search++)
+                link.ReadQSDevices();
+            Assert.Equal(12, comm.GetDMXDevices().Count(unit => unit != null));
+
+            // A read while the units' answers to a search are still on the link
+            cGlobalVariables.strSrlNo = new byte[] { 0x00, 0x12, 0xAB, 0x34 };
+            cGlobalVariables.strSrcAddr = new byte[] { 0x00, 0x00, 0x40, 0x00 };
+            cGlobalVariables.intArrayCnt = 0;
+            comm.ActivateLinkSniffer();
+            link.ReadQSDevices();
+            comm.ReadFlashBytes();
+            comm.DeActivtLinkSniffer();
+            Assert.Equal(64, cGlobalVariables.intArrayCnt);
+        }
+
+        [Fact]
         public void GetsTheInterfaceLibrarysVersion()
         {
             Assert.Equal(3, new cBOCommunication().GetDLLVersion());
