@@ -536,11 +536,10 @@ namespace QUAMEDEX.BusinessObjects
                 DataSet dsNew = CreateNewFile();
                 for (int i = 0; i < dsCurrent.Tables["ZoneIntensity"].Rows.Count; i++)
                 {
-                    // "!=" on the object cell values compares references, not values, so two equal
-                    // boxed values may still count as different.
-                    if (dsCurrent.Tables["ZoneIntensity"].Rows[i][1] != dsNew.Tables["ZoneIntensity"].Rows[i][1] ||
-                        dsCurrent.Tables["ZoneIntensity"].Rows[i][2] != dsNew.Tables["ZoneIntensity"].Rows[i][2] ||
-                        dsCurrent.Tables["ZoneIntensity"].Rows[i][3] != dsNew.Tables["ZoneIntensity"].Rows[i][3])
+                    // The cell values are compared by value, not by reference.
+                    if (!Equals(dsCurrent.Tables["ZoneIntensity"].Rows[i][1], dsNew.Tables["ZoneIntensity"].Rows[i][1]) ||
+                        !Equals(dsCurrent.Tables["ZoneIntensity"].Rows[i][2], dsNew.Tables["ZoneIntensity"].Rows[i][2]) ||
+                        !Equals(dsCurrent.Tables["ZoneIntensity"].Rows[i][3], dsNew.Tables["ZoneIntensity"].Rows[i][3]))
                     {
                         bIsActive = true;
                         break;
