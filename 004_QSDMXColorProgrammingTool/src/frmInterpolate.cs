@@ -305,14 +305,14 @@ namespace QS_DMX_Color_Programming_Tool
                     if (dgrInterpolate.Rows[0].Cells.Count >= 0 && dgrInterpolate.Rows[e.RowIndex].Cells[e.ColumnIndex] != dgrInterpolate.Rows[e.RowIndex].Cells[0] && dgrInterpolate.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                     {
                         strvalue = dgrInterpolate.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                        if (!(bIsDecimal))
+                        if (!(bIsDecimal) && !string.IsNullOrEmpty(strvalue))
                         {
-                            // In hex mode the entry is normalised to "0x" plus upper-case digits,
-                            // padded to two digits. For example "a" becomes "0x0A" and "0x1f"
-                            // becomes "0x1F". Writing the value back raises this event again. On
-                            // that second pass "0x0A" is stripped and rebuilt to the same text,
-                            // which is not written again (Mono raises the event even for the same
-                            // text), so the loop stops.
+                            // In hex mode a non-empty entry is normalised to "0x" plus upper-case
+                            // digits, padded to two digits; an emptied cell stays empty. For example
+                            // "a" becomes "0x0A" and "0x1f" becomes "0x1F". Writing the value back
+                            // raises this event again. On that second pass "0x0A" is stripped and
+                            // rebuilt to the same text, which is not written again (Mono raises the
+                            // event even for the same text), so the loop stops.
                             if (strvalue.Contains("0x") || strvalue.Contains("0X"))
                             {
                                 strvalue = strvalue.Substring(2);
@@ -397,7 +397,9 @@ namespace QS_DMX_Color_Programming_Tool
                     // as "0xFF".
                     txtrem.MaxLength = 4;
                     // Keystrokes are filtered as they are typed. Setting e.Handled to true in the
-                    // handler drops the key.
+                    // handler drops the key. The grid reuses its edit box, so the handler is
+                    // attached once.
+                    txtrem.KeyPress -= new KeyPressEventHandler(txtColor_TextChanged);
                     txtrem.KeyPress += new KeyPressEventHandler(txtColor_TextChanged);
                 }
 
@@ -405,6 +407,7 @@ namespace QS_DMX_Color_Programming_Tool
                 {
                     TextBox txtrem = (TextBox)e.Control;
                     txtrem.MaxLength = 4;
+                    txtrem.KeyPress -= new KeyPressEventHandler(txtZone_TextChanged);
                     txtrem.KeyPress += new KeyPressEventHandler(txtZone_TextChanged);
                 }
             }

@@ -38,7 +38,7 @@ namespace QS_DMX_Color_Programming_Tool
         {
             /// <summary>
             /// NewProject, Save and Open mean there are no unsaved changes. Edited is set when a
-            /// grid cell enters edit mode.
+            /// grid cell enters edit mode, or when Delete or a paste changes cells.
             /// </summary>
             NewProject = 0,
             Save = 1,
@@ -49,6 +49,8 @@ namespace QS_DMX_Color_Programming_Tool
 
         // Open file
         private State enState;
+        // A close whose Save As was cancelled, for the WM_CLOSE that Mono sends after it
+        private Boolean bCloseCancelled;
 
         #endregion
 
@@ -235,13 +237,15 @@ namespace QS_DMX_Color_Programming_Tool
                 string strMessageTilte = rm.GetString("SaveMsgTitle", culture);
                 MessageBoxButtons buttons = MessageBoxButtons.YesNo;
                 // NewProject, Save and Open count as unchanged. Only Edited leads to the offer to
-                // save before exiting.
+                // save before exiting. A Save As that is then cancelled keeps the program open.
                 if (enState != State.NewProject && enState != State.Save && enState != State.Open)
                 {
                     DialogResult dltResult = MessageBox.Show(this, strMessage, strMessageTilte, buttons, MessageBoxIcon.Question);
                     if (dltResult == DialogResult.Yes)
                     {
                         FileSaveAs();
+                        if (enState != State.Save)
+                            return;
                     }
                 }
                 Application.Exit();
@@ -291,6 +295,7 @@ namespace QS_DMX_Color_Programming_Tool
                 // The test window receives the live dataset rather than a snapshot.
                 frmTestColor test = new frmTestColor(dsData, culture);
                 test.ShowDialog();
+                test.Dispose();
             }
             catch (cQUAMEDEXException qsException)
             {
@@ -314,6 +319,7 @@ namespace QS_DMX_Color_Programming_Tool
             {
                 frmInterpolate interpolate = new frmInterpolate(culture, dsData);
                 interpolate.ShowDialog();
+                interpolate.Dispose();
                 // Mono does not raise Activated when the dialog closes, so the swatches of the
                 // interpolated zones are repainted here.
                 dgrConfiguration_DataSourceChanged(null, null);
@@ -559,10 +565,11 @@ namespace QS_DMX_Color_Programming_Tool
                     dltResult = MessageBox.Show(this, strMessage, strMessageTilte, buttons, MessageBoxIcon.Information);
                     if (dltResult == DialogResult.Yes)
                     {
-                        // CreateNewProject runs after Save As whether or not the user went through
-                        // with the save.
+                        // The new project replaces the current one only once Save As has saved
+                        // it; a cancelled Save As keeps it.
                         FileSaveAs();
-                        CreateNewProject();
+                        if (enState == State.Save)
+                            CreateNewProject();
                     }
 
                     if (dltResult == DialogResult.No)
@@ -889,12 +896,14 @@ namespace QS_DMX_Color_Programming_Tool
                     {
                         frmTransfer trans = new frmTransfer(culture, dsData);
                         trans.ShowDialog();
+                        trans.Dispose();
                     }
                 }
                 else
                 {
                     frmTransfer trans = new frmTransfer(culture, dsData);
                     trans.ShowDialog();
+                    trans.Dispose();
                 }
                 // The transfer window works on dsData, so the controls are reloaded afterwards in
                 // case the project details changed.
@@ -1370,7 +1379,10 @@ namespace QS_DMX_Color_Programming_Tool
                     // Four characters is the longest hex form, for example "0xFF". Decimal entries
                     // are at most three digits.
                     tb.MaxLength = 4;
+                    // The grid reuses its edit box, so each handler is attached once.
+                    tb.KeyPress -= txtColor_TextChanged;
                     tb.KeyPress += txtColor_TextChanged;
+                    tb.MouseLeave -= txtColor_MouseLeave;
                     tb.MouseLeave += txtColor_MouseLeave;
                 }
             }
@@ -1405,6 +1417,7 @@ namespace QS_DMX_Color_Programming_Tool
                         if (!dgvCell.ReadOnly)
                         {
                             dgvCell.Value = string.Empty;
+                            enState = State.Edited;
                         }
                     }
                 }
@@ -1460,6 +1473,7 @@ namespace QS_DMX_Color_Programming_Tool
                                     // on '\n' leaves the '\r' on the last cell of each row, so it
                                     // is removed here.
                                     dgrConfiguration[(colInd + i), rowInd].Value = tempvalue.Replace("\r", "");
+                                    enState = State.Edited;
                                 }
                             }
                             rowInd++;
@@ -1712,6 +1726,13 @@ namespace QS_DMX_Color_Programming_Tool
         {
             try
             {
+                // Mono sends WM_CLOSE after SC_CLOSE whatever became of it; after a cancelled Save
+                // As that WM_CLOSE is dropped.
+                if (m.Msg == 0x0010 && bCloseCancelled)
+                {
+                    bCloseCancelled = false;
+                    return;
+                }
                 // Any message whose WParam equals SC_CLOSE is treated as a close request. The user
                 // is offered Save As only when the project has been edited since it was last
                 // created, opened or saved.
@@ -1726,10 +1747,16 @@ namespace QS_DMX_Color_Programming_Tool
                         if (dltResult == DialogResult.Yes)
                         {
                             FileSaveAs();
+                            if (enState != State.Save)
+                            {
+                                bCloseCancelled = Environment.OSVersion.Platform == PlatformID.Unix;
+                                return;
+                            }
                         }
                     }
-                    // Application.Exit closes the window whatever the user answered. The message
-                    // goes no further: the form is gone (Mono has disposed it).
+                    // Application.Exit closes the window unless a Save As the user asked for was
+                    // cancelled. The message goes no further: the form is gone (Mono has disposed
+                    // it).
                     Application.Exit();
                     return;
                 }

@@ -138,10 +138,11 @@ namespace QS_DMX_Color_Programming_Tool
                 // commands such as maximize and close.
                 if (m.Msg == 0x0112)
                 {
-                    // 0xF030 is SC_MAXIMIZE. Returning without calling the base handler stops the
-                    // normal maximize, so formState.Maximize alone decides the full-screen layout,
-                    // and btnCancel is shown as the way back.
-                    if (m.WParam.ToInt32() == 0xF030)	// Check if maximised
+                    // 0xF030 is SC_MAXIMIZE; the low four bits of a system command are the
+                    // system's own. Returning without calling the base handler stops the normal
+                    // maximize, so formState.Maximize alone decides the full-screen layout, and
+                    // btnCancel is shown as the way back.
+                    if ((m.WParam.ToInt32() & 0xFFF0) == 0xF030)	// Check if maximised
                     {
                         btnCancel.Visible = true;
                         bMaximized = true;
@@ -153,7 +154,7 @@ namespace QS_DMX_Color_Programming_Tool
                         // 0xF060 is SC_CLOSE. The timer is stopped before the close goes on, so no
                         // Tick runs on a form that is closing. The message still reaches the base
                         // handler below.
-                        if (m.WParam.ToInt32() == 0xF060)
+                        if ((m.WParam.ToInt32() & 0xFFF0) == 0xF060)
                         {
                             tmrTimer.Stop();
                         }

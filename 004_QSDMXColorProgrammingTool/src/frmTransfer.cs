@@ -613,12 +613,11 @@ namespace QS_DMX_Color_Programming_Tool
         {
             try
             {
-                // Aborts a transfer still running so the form does not close with the worker left
-                // behind.
+                // A transfer still running is not cut off halfway through the unit's flash: the
+                // form stays open until it ends, as its Close button is disabled until then.
                 if ((this.thTransfer != null) && (this.thTransfer.IsAlive))
                 {
-                    this.thTransfer.Abort();
-                    this.Close();
+                    e.Cancel = true;
                 }
             }
             catch (Exception ex)

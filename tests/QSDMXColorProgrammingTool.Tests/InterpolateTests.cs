@@ -59,8 +59,13 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 DataSet project = colors.DecimalToHex(colors.GetDefaultRGBValues());
                 project.Tables["ProjectDetails"].Rows[0]["bIsDecimal"] = false;
                 var form = Ui.Shown(new frmInterpolate(Ui.English, project));
-                Enter(form, new[] { "20", "0", "a", "0x0" }, new[] { "24", "ff", "1E", "80" });
                 var grid = Ui.Get<DataGridView>(form, "dgrInterpolate");
+                // A value cleared with Delete stays empty
+                grid[1, 0].Value = "a";
+                grid.CurrentCell = grid[1, 0];
+                Ui.Call(form, "dgrInterpolate_KeyDown", grid, new KeyEventArgs(Keys.Delete));
+                Assert.Equal("", grid[1, 0].Value);
+                Enter(form, new[] { "20", "0", "a", "0x0" }, new[] { "24", "ff", "1E", "80" });
                 Assert.Equal(new object[] { "0x00", "0x0A", "0x00" }, new[] { grid[1, 0].Value, grid[2, 0].Value, grid[3, 0].Value });
                 Assert.Equal(Color.FromArgb(255, 30, 128).ToArgb(), grid[4, 1].Style.BackColor.ToArgb());
                 using (new Answers(DialogResult.Yes))

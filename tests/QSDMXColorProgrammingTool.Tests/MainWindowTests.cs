@@ -56,9 +56,16 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             Ui.Run(() =>
             {
                 var form = Ui.MainWindow();
-                using (var answers = new Answers(DialogResult.No))
+                using (var answers = new Answers(DialogResult.Yes))
                 {
                     Ui.Click(form, "mnuFileDefault");
+                    Ui.Click(form, "tstNew");
+                    Assert.Equal(new[] { "SaveFileDialog" }, answers.FileDialogs);
+                }
+                // Save As cancelled: the project stays
+                Assert.False(form.IsDSEmpty());
+                using (var answers = new Answers(DialogResult.No))
+                {
                     Ui.Get<RadioButton>(form, "rboCMY").Checked = true;
                     Ui.Get<RadioButton>(form, "rboHexaDecimal").Checked = true;
                     Ui.Click(form, "tstNew");
@@ -271,21 +278,39 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             Assert.Equal("http://www.vendor.example", File.ReadAllText(opened).Trim());
         }
 
+        /// <summary>
+        /// A project saved, then a value cleared with Delete (or, with paste, pasted); a Save As
+        /// asked for on leaving, then cancelled, keeps the program open
+        /// </summary>
+        static frmMainPage SavedAndEdited(bool paste)
+        {
+            var form = Ui.MainWindow();
+            var grid = Ui.Get<DataGridView>(form, "dgrConfiguration");
+            Ui.Click(form, "mnuFileDefault");
+            using (new Answers(DialogResult.OK, TempFile("left")))
+                Ui.Click(form, "mnuFileSaveAs");
+            grid.CurrentCell = grid[2, 5];
+            if (paste)
+                Clipboard.SetText("9");
+            Ui.Call(form, "dgrConfiguration_KeyDown", grid, new KeyEventArgs(paste ? Keys.Control | Keys.V : Keys.Delete));
+            return form;
+        }
+
         [Fact]
         public void ExitOffersToSaveAnEditedProjectThenQuits()
         {
             Ui.Run(() =>
             {
-                var form = Ui.MainWindow();
-                var grid = Ui.Get<DataGridView>(form, "dgrConfiguration");
-                using (var answers = new Answers(DialogResult.No))
+                var form = SavedAndEdited(false);
+                Assert.Equal("", Values(form, 5)[1]);
+                using (var answers = new Answers(DialogResult.Yes))
                 {
-                    grid.CurrentCell = grid[1, 0];
-                    grid.BeginEdit(true);
-                    grid.EndEdit();
                     Ui.Click(form, "mnuFileExit");
                     Assert.Equal(new[] { Ui.Text("QSDMXMSG04") }, answers.Messages);
                 }
+                Assert.True(form.Visible);
+                using (new Answers(DialogResult.No))
+                    Ui.Click(form, "mnuFileExit");
                 Assert.True(Ui.WaitFor(() => !form.Visible, 2000));
             });
         }
@@ -295,16 +320,19 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         {
             Ui.Run(() =>
             {
-                var form = Ui.MainWindow();
-                var grid = Ui.Get<DataGridView>(form, "dgrConfiguration");
-                using (var answers = new Answers(DialogResult.No))
+                var form = SavedAndEdited(true);
+                Assert.Equal("9", Values(form, 5)[1]);
+                // Closed as Mono's window manager close arrives: SC_CLOSE, then WM_CLOSE
+                var close = Message.Create(form.Handle, 0x0112, (IntPtr)0xF060, IntPtr.Zero);
+                using (var answers = new Answers(DialogResult.Yes))
                 {
-                    grid.CurrentCell = grid[2, 5];
-                    grid.BeginEdit(true);
-                    grid.EndEdit();
-                    Ui.Call(form, "WndProc", Message.Create(form.Handle, 0x0112, (IntPtr)0xF060, IntPtr.Zero));
+                    Ui.Call(form, "WndProc", close);
                     Assert.Equal(new[] { Ui.Text("QSDMXMSG04") }, answers.Messages);
                 }
+                Ui.Call(form, "WndProc", Message.Create(form.Handle, 0x0010, IntPtr.Zero, IntPtr.Zero));
+                Assert.True(form.Visible);
+                using (new Answers(DialogResult.No))
+                    Ui.Call(form, "WndProc", close);
                 Assert.True(Ui.WaitFor(() => !form.Visible, 2000));
             });
         }

@@ -14,12 +14,18 @@ namespace QS_DMX_Color_Programming_Tool.Tests
     /// </summary>
     public class TransferTests
     {
-        static void Transfer(frmTransfer form, string unit, bool write)
+        static void Transfer(frmTransfer form, string unit, bool write, bool closeMidway = false)
         {
             Ui.Click(form, "btnFindDMX");
             Ui.Get<ComboBox>(form, "cboDeviceID").SelectedItem = unit;
             Ui.Get<RadioButton>(form, write ? "rboWritetoDMX" : "rboReadfrmDMX").Checked = true;
             Ui.Click(form, "btnStartTransfer");
+            if (closeMidway)
+            {
+                // The title bar's close does not cut the transfer off
+                form.Close();
+                Assert.True(form.Visible);
+            }
             var status = Ui.Get<Label>(form, "lblStatus");
             Assert.True(Ui.WaitFor(() => status.Text != Ui.Text("QSDMXMSG05"), 20000));
             Assert.Equal(Ui.Text("QSDMXMSG07"), status.Text);
@@ -57,7 +63,7 @@ namespace QS_DMX_Color_Programming_Tool.Tests
                 written = colors.DecimalToHex(colors.RGBCMYConvert(written));
                 written.Tables["ProjectDetails"].Rows[0]["bIsDecimal"] = false;
                 var form = Ui.Shown(new frmTransfer(Ui.English, written));
-                Transfer(form, "0012AB34", true);
+                Transfer(form, "0012AB34", true, true);
                 form.Close();
 
                 // Read into the project the main window's grid is bound to, as the program does;
