@@ -266,7 +266,7 @@ namespace QS_DMX_Color_Programming_Tool
 
                 if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
-                    #region"50-55 zone functionality for zone validation"
+                    #region"Zone validation"
 
                     try
                     {

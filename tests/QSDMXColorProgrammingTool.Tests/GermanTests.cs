@@ -6,7 +6,7 @@ using Xunit;
 namespace QS_DMX_Color_Programming_Tool.Tests
 {
     /// <summary>
-    /// Job 17: Help switches the interface to German, and the windows opened from the main
+    /// Help switches the interface to German, and the windows opened from the main
     /// window take its culture
     /// </summary>
     public class GermanTests

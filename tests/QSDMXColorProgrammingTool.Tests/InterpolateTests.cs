@@ -8,7 +8,7 @@ using Xunit;
 namespace QS_DMX_Color_Programming_Tool.Tests
 {
     /// <summary>
-    /// Job 12: the Interpolate window and cBOInterpolate
+    /// The Interpolate window and cBOInterpolate
     /// </summary>
     public class InterpolateTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace QS_DMX_Color_Programming_Tool.Tests
 {
     /// <summary>
-    /// Jobs 1 to 10: the main window and its project
+    /// The main window and its project
     /// </summary>
     public class MainWindowTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace QS_DMX_Color_Programming_Tool.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on, in the business objects, the data access and the device
+    /// The rules the windows rest on, in the business objects, the data access and the device
     /// communication
     /// </summary>
     public class RulesTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace QS_DMX_Color_Programming_Tool.Tests
 {
     /// <summary>
-    /// Job 11: the Test window, as the main window opens it with its project and culture
+    /// The Test window, as the main window opens it with its project and culture
     /// </summary>
     public class TestWindowTests
     {

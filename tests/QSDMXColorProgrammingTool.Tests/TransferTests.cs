@@ -9,7 +9,7 @@ using Xunit;
 namespace QS_DMX_Color_Programming_Tool.Tests
 {
     /// <summary>
-    /// Jobs 13 to 16 and 19: the Transfer window, through cBOCommunication and the device
+    /// The Transfer window, through cBOCommunication and the device
     /// stand-in (a link with units 0012AB34 and 0056CD78)
     /// </summary>
     public class TransferTests
