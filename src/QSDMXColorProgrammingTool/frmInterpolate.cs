@@ -392,23 +392,23 @@ namespace QS_DMX_Color_Programming_Tool
                 // read-only and gets no editing control.
                 if (dgrInterpolate.CurrentCell.ColumnIndex == 1 || dgrInterpolate.CurrentCell.ColumnIndex == 2 || dgrInterpolate.CurrentCell.ColumnIndex == 3)
                 {
-                    TextBox txtrem = (TextBox)e.Control;
+                    TextBox txtCell = (TextBox)e.Control;
                     // A length of four leaves room for a hex entry written with its prefix, such
                     // as "0xFF".
-                    txtrem.MaxLength = 4;
+                    txtCell.MaxLength = 4;
                     // Keystrokes are filtered as they are typed. Setting e.Handled to true in the
                     // handler drops the key. The grid reuses its edit box, so the handler is
                     // attached once.
-                    txtrem.KeyPress -= new KeyPressEventHandler(txtColor_TextChanged);
-                    txtrem.KeyPress += new KeyPressEventHandler(txtColor_TextChanged);
+                    txtCell.KeyPress -= new KeyPressEventHandler(txtColor_KeyPress);
+                    txtCell.KeyPress += new KeyPressEventHandler(txtColor_KeyPress);
                 }
 
                 if (dgrInterpolate.CurrentCell.ColumnIndex == 0)
                 {
-                    TextBox txtrem = (TextBox)e.Control;
-                    txtrem.MaxLength = 4;
-                    txtrem.KeyPress -= new KeyPressEventHandler(txtZone_TextChanged);
-                    txtrem.KeyPress += new KeyPressEventHandler(txtZone_TextChanged);
+                    TextBox txtCell = (TextBox)e.Control;
+                    txtCell.MaxLength = 4;
+                    txtCell.KeyPress -= new KeyPressEventHandler(txtZone_KeyPress);
+                    txtCell.KeyPress += new KeyPressEventHandler(txtZone_KeyPress);
                 }
             }
             catch (Exception ex)
@@ -448,7 +448,7 @@ namespace QS_DMX_Color_Programming_Tool
         /// <summary>
         /// Zone textbox validation
         /// </summary>
-        private void txtZone_TextChanged(Object sender, KeyPressEventArgs e)
+        private void txtZone_KeyPress(Object sender, KeyPressEventArgs e)
         {
             try
             {
@@ -465,7 +465,7 @@ namespace QS_DMX_Color_Programming_Tool
         /// <summary>
         /// Color textbox validation 
         /// </summary>
-        private void txtColor_TextChanged(Object sender, KeyPressEventArgs e)
+        private void txtColor_KeyPress(Object sender, KeyPressEventArgs e)
         {
             try
             {

@@ -154,8 +154,8 @@ namespace QS_DMX_Color_Programming_Tool
                 }
                 // The default values replace dsData without changing enState or strFileName. A
                 // later Save therefore writes the defaults to the file that was open.
-                cBOColorConfigutation cbconf = new cBOColorConfigutation();
-                dsData = cbconf.GetDefaultRGBValues();
+                cBOColorConfigutation colorConfigutation = new cBOColorConfigutation();
+                dsData = colorConfigutation.GetDefaultRGBValues();
                 SetDataGrid();
                 // bDataLoading stays true while the controls are filled from the dataset. This
                 // stops the TextChanged and CheckedChanged handlers from writing the controls back
@@ -554,10 +554,10 @@ namespace QS_DMX_Color_Programming_Tool
                 string strMessageTilte = rm.GetString("SaveMsgTitle", culture);
                 MessageBoxButtons buttons = MessageBoxButtons.YesNo;
                 DialogResult dltResult;
-                cBOColorConfigutation cbo = new cBOColorConfigutation();
+                cBOColorConfigutation colorConfigutation = new cBOColorConfigutation();
                 // The offer to save depends on what CompareWithActualData returns for the current
                 // data and on the project not being freshly saved or opened.
-                bool bData = cbo.CompareWithActualData(dsData);
+                bool bData = colorConfigutation.CompareWithActualData(dsData);
                 // A freshly created project is not excluded here, unlike in FileOpen and on exit.
                 // Whether the prompt appears then depends only on CompareWithActualData.
                 if (bData && enState != State.Save && enState != State.Open)
@@ -885,10 +885,10 @@ namespace QS_DMX_Color_Programming_Tool
                 string strMessageTilte = rm.GetString("Information", culture);
                 MessageBoxButtons buttons = MessageBoxButtons.YesNo;
                 DialogResult dltResult;
-                cBOColorConfigutation transfer = new cBOColorConfigutation();
+                cBOColorConfigutation colorConfigutation = new cBOColorConfigutation();
                 // When CheckforBlankdata returns true the user must confirm before the transfer
                 // window opens. Otherwise it opens straight away.
-                bool bData = transfer.CheckforBlankdata(dsData);
+                bool bData = colorConfigutation.CheckforBlankdata(dsData);
                 if (bData)
                 {
                     dltResult = MessageBox.Show(this, strMessage, strMessageTilte, buttons, MessageBoxIcon.Question);
@@ -1380,8 +1380,8 @@ namespace QS_DMX_Color_Programming_Tool
                     // are at most three digits.
                     tb.MaxLength = 4;
                     // The grid reuses its edit box, so each handler is attached once.
-                    tb.KeyPress -= txtColor_TextChanged;
-                    tb.KeyPress += txtColor_TextChanged;
+                    tb.KeyPress -= txtColor_KeyPress;
+                    tb.KeyPress += txtColor_KeyPress;
                     tb.MouseLeave -= txtColor_MouseLeave;
                     tb.MouseLeave += txtColor_MouseLeave;
                 }
@@ -1583,7 +1583,7 @@ namespace QS_DMX_Color_Programming_Tool
         /// </summary>
         /// <param name="sender">Parameter type - "object"</param>
         /// <param name="e">Parameter type - "KeyPressEventArgs"</param>
-        private void txtColor_TextChanged(object sender, KeyPressEventArgs e)
+        private void txtColor_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
