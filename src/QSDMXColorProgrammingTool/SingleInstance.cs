@@ -13,11 +13,11 @@ namespace QS_DMX_Color_Programming_Tool
 	{
 		[DllImport("user32.dll")]
 		private static extern int ShowWindow(IntPtr hWnd, int nCmdShow);
+		[DllImport("user32.dll")]
+		private static extern int SetForegroundWindow(IntPtr hWnd);
 		/// <summary>
 		/// Returns non-zero when the window is minimised.
 		/// </summary>
-		[DllImport("user32.dll")]
-		private static extern int SetForegroundWindow(IntPtr hWnd);
 		[DllImport("user32.dll")]
 		private static extern int IsIconic(IntPtr hWnd);
 

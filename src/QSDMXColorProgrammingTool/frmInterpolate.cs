@@ -427,7 +427,7 @@ namespace QS_DMX_Color_Programming_Tool
 
                 // Clearing sets the selected cells to an empty string. That passes through
                 // CellValueChanged, which then resets the preview for channel cells.
-                if ((Convert.ToChar(e.KeyCode) == 8) || (Convert.ToChar(e.KeyCode) == '.'))///BACK
+                if ((e.KeyCode == Keys.Back) || (e.KeyCode == Keys.Delete))
                 {
                     foreach (DataGridViewCell cell in dgrInterpolate.SelectedCells)
                     {

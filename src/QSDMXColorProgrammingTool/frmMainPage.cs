@@ -1406,11 +1406,10 @@ namespace QS_DMX_Color_Programming_Tool
         {
             try
             {
-                // Keys.Delete has key code 46, which is the same number as '.', and Backspace is
-                // 8. Either key clears every selected cell that is not read-only, so the Zone
-                // Intensity and colour swatch columns are left alone. The key code is used
+                // Delete or Backspace clears every selected cell that is not read-only, so the
+                // Zone Intensity and colour swatch columns are left alone. The key code is used
                 // without modifiers (Mono's KeyValue keeps them, e.g. for Ctrl+C).
-                if (Convert.ToChar((int)e.KeyCode) == '.' || Convert.ToChar((int)e.KeyCode) == 8)
+                if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
                 {
                     foreach (DataGridViewCell dgvCell in dgrConfiguration.SelectedCells)
                     {

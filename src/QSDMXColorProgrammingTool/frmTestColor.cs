@@ -151,10 +151,9 @@ namespace QS_DMX_Color_Programming_Tool
                     }
                     else
                     {
-                        // 0xF060 is SC_CLOSE. The timer is stopped before the close goes on, so no
-                        // Tick runs on a form that is closing. The message still reaches the base
-                        // handler below.
-                        if ((m.WParam.ToInt32() & 0xFFF0) == 0xF060)
+                        // The timer is stopped before the close goes on, so no Tick runs on a
+                        // form that is closing. The message still reaches the base handler below.
+                        if ((m.WParam.ToInt32() & 0xFFF0) == Commands.SC_CLOSE)
                         {
                             tmrTimer.Stop();
                         }
@@ -613,13 +612,13 @@ namespace QS_DMX_Color_Programming_Tool
 
                     case "-1":
                         tmrTimer.Interval = 1000; 
-                        int iTemp = iZoneIntensity;
+                        iTempValue = iZoneIntensity;
                         iZoneIntensity = iZoneIntensity - 1;
                         // At the bottom end the value is put back to 0, and the run ends the same
                         // way as at the top.
                         if (iZoneIntensity < 0)
                         {
-                            iZoneIntensity = iTemp;
+                            iZoneIntensity = iTempValue;
                             btnStop.Enabled = false;
                             tmrTimer.Stop();
                         }
@@ -642,11 +641,11 @@ namespace QS_DMX_Color_Programming_Tool
 
                     case "-10":
                         tmrTimer.Interval = 100; 
-                        int iTemp1 = iZoneIntensity;
+                        iTempValue = iZoneIntensity;
                         iZoneIntensity = iZoneIntensity - 1;
                         if (iZoneIntensity < 0)
                         {
-                            iZoneIntensity = iTemp1;
+                            iZoneIntensity = iTempValue;
                             tmrTimer.Stop();
                             btnStop.Enabled = false;
                         }

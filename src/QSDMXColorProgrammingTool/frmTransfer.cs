@@ -29,7 +29,6 @@ namespace QS_DMX_Color_Programming_Tool
         byte bytConnectionInfo = 0;
         public DataSet dsTrans;
         Thread thTransfer;
-        ThreadStart thsTransfer;
         private delegate void updateProgress();
         bool blessthan100;
         /// <summary>
@@ -89,8 +88,7 @@ namespace QS_DMX_Color_Programming_Tool
                 // missing or not an integer, int.Parse throws, and the timer keeps its designer
                 // interval of 5000 ms.
                 tmrDeviceCheck.Start();
-                int iInternalTimer = int.Parse(ConfigurationSettings.AppSettings["TimerIntervel"]);
-                tmrDeviceCheck.Interval = iInternalTimer;
+                tmrDeviceCheck.Interval = int.Parse(ConfigurationSettings.AppSettings["TimerIntervel"]);
               
             }
             catch (cQUAMEDEXException appEx)
@@ -549,8 +547,7 @@ namespace QS_DMX_Color_Programming_Tool
                     this.tmrDeviceCheck.Enabled = false;
                     // The transfer runs off the UI thread so the window keeps repainting and the
                     // progress bar can update.
-                    this.thsTransfer = new ThreadStart(this.StartTransfer);
-                    this.thTransfer = new Thread(thsTransfer);
+                    this.thTransfer = new Thread(new ThreadStart(this.StartTransfer));
                     this.thTransfer.Start();
                 }
             }
