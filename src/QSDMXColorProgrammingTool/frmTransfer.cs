@@ -376,7 +376,7 @@ namespace QS_DMX_Color_Programming_Tool
                 {
                     strtemp = this.strSerialNo.Substring(i, 2);
                     iOutPut = objConvert.BaseToDecimal(strtemp, 16);
-                    cGlobalVariables.strSrlNo[k] = Convert.ToByte(iOutPut);
+                    cGlobalVariables.bytSrlNo[k] = Convert.ToByte(iOutPut);
                     // Together with the loop's own i++, this steps i by 2, so k runs from 0 to 3.
                     i++;
                     k++;
@@ -390,7 +390,7 @@ namespace QS_DMX_Color_Programming_Tool
         }
 
         /// <summary>
-        /// Builds the 4-byte start address of block intNAddr in strSrcAddr. The config value is
+        /// Builds the 4-byte start address of block intNAddr in bytSrcAddr. The config value is
         /// read from index 2 for 8 hex characters.
         /// </summary>
         private void getAddrarray(string  strStartAddress)
@@ -418,7 +418,7 @@ namespace QS_DMX_Color_Programming_Tool
                 {
                     strtemp = strStartAddress.Substring(i, 2);
                     iOutPut = objConvert.BaseToDecimal(strtemp, 16);
-                    cGlobalVariables.strSrcAddr[k] = Convert.ToByte(iOutPut);
+                    cGlobalVariables.bytSrcAddr[k] = Convert.ToByte(iOutPut);
                     i++;
                     k++;
 

@@ -8,12 +8,12 @@ namespace QUAMEDEX.Common
         /// <summary>
         /// Serial number of the selected DMX unit, most significant byte first
         /// </summary>
-        public static byte[] strSrlNo = new byte[4];
+        public static byte[] bytSrlNo = new byte[4];
 
         /// <summary>
         /// Flash address of the block being transferred, most significant byte first
         /// </summary>
-        public static byte[] strSrcAddr = new byte[4];
+        public static byte[] bytSrcAddr = new byte[4];
 
         /// <summary>
         /// The values read from the unit: 12 blocks of 64 bytes, 3 for each of the 256 zones

@@ -302,8 +302,8 @@ namespace QUAMEDEX.Communication
         }
 
         /// <summary>
-        /// Sends a 14-byte flash read request to the unit selected in cGlobalVariables.strSrlNo,
-        /// using the address in strSrcAddr. Byte 13 is the same 0x40 offset that WriteFlashBytes
+        /// Sends a 14-byte flash read request to the unit selected in cGlobalVariables.bytSrlNo,
+        /// using the address in bytSrcAddr. Byte 13 is the same 0x40 offset that WriteFlashBytes
         /// uses.
         /// </summary>
         public bool ReadFlashBytes()
@@ -313,18 +313,18 @@ namespace QUAMEDEX.Communication
                 byte[] read = new byte[14];
 
                 read[0] = 0x00;
-                read[1] = cGlobalVariables.strSrlNo[0];
-                read[2] = cGlobalVariables.strSrlNo[1];
-                read[3] = cGlobalVariables.strSrlNo[2];
-                read[4] = cGlobalVariables.strSrlNo[3];
+                read[1] = cGlobalVariables.bytSrlNo[0];
+                read[2] = cGlobalVariables.bytSrlNo[1];
+                read[3] = cGlobalVariables.bytSrlNo[2];
+                read[4] = cGlobalVariables.bytSrlNo[3];
                 read[5] = 0xFE;
                 read[6] = 0x01;
                 read[7] = 0x01;
                 read[8] = 0x06;
-                read[9] = cGlobalVariables.strSrcAddr[0];
-                read[10] = cGlobalVariables.strSrcAddr[1];
-                read[11] = cGlobalVariables.strSrcAddr[2];
-                read[12] = cGlobalVariables.strSrcAddr[3];
+                read[9] = cGlobalVariables.bytSrcAddr[0];
+                read[10] = cGlobalVariables.bytSrcAddr[1];
+                read[11] = cGlobalVariables.bytSrcAddr[2];
+                read[12] = cGlobalVariables.bytSrcAddr[3];
                 read[13] = 0x40;
 
                 cWriteLog.WriteErrorLog("ReadFlashBytes Request", GetStringdata(read));
@@ -402,16 +402,16 @@ namespace QUAMEDEX.Communication
 
                         if (bytInfoLbl == 0x21)
                         {
-                            if ((bytArrayDataPacket[intBytePointer - 4] == cGlobalVariables.strSrlNo[0]) &&
-                                (bytArrayDataPacket[intBytePointer - 3] == cGlobalVariables.strSrlNo[1]) &&
-                                (bytArrayDataPacket[intBytePointer - 2] == cGlobalVariables.strSrlNo[2]) &&
-                                (bytArrayDataPacket[intBytePointer - 1] == cGlobalVariables.strSrlNo[3]) &&
+                            if ((bytArrayDataPacket[intBytePointer - 4] == cGlobalVariables.bytSrlNo[0]) &&
+                                (bytArrayDataPacket[intBytePointer - 3] == cGlobalVariables.bytSrlNo[1]) &&
+                                (bytArrayDataPacket[intBytePointer - 2] == cGlobalVariables.bytSrlNo[2]) &&
+                                (bytArrayDataPacket[intBytePointer - 1] == cGlobalVariables.bytSrlNo[3]) &&
                                 (bytArrayDataPacket[intBytePointer + 8] == 0x01) &&
                                 (bytArrayDataPacket[intBytePointer + 9] == 0x02) &&
-                                (bytArrayDataPacket[intBytePointer + 11] == cGlobalVariables.strSrcAddr[0]) &&
-                                (bytArrayDataPacket[intBytePointer + 12] == cGlobalVariables.strSrcAddr[1]) &&
-                                (bytArrayDataPacket[intBytePointer + 13] == cGlobalVariables.strSrcAddr[2]) &&
-                                (bytArrayDataPacket[intBytePointer + 14] == cGlobalVariables.strSrcAddr[3])
+                                (bytArrayDataPacket[intBytePointer + 11] == cGlobalVariables.bytSrcAddr[0]) &&
+                                (bytArrayDataPacket[intBytePointer + 12] == cGlobalVariables.bytSrcAddr[1]) &&
+                                (bytArrayDataPacket[intBytePointer + 13] == cGlobalVariables.bytSrcAddr[2]) &&
+                                (bytArrayDataPacket[intBytePointer + 14] == cGlobalVariables.bytSrcAddr[3])
                                 )
                             {
 
@@ -483,18 +483,18 @@ namespace QUAMEDEX.Communication
                 cConvertion objConvert = new cConvertion();
 
                 bytArray[0] = 0x00;
-                bytArray[1] = cGlobalVariables.strSrlNo[0];
-                bytArray[2] = cGlobalVariables.strSrlNo[1];
-                bytArray[3] = cGlobalVariables.strSrlNo[2];
-                bytArray[4] = cGlobalVariables.strSrlNo[3];
+                bytArray[1] = cGlobalVariables.bytSrlNo[0];
+                bytArray[2] = cGlobalVariables.bytSrlNo[1];
+                bytArray[3] = cGlobalVariables.bytSrlNo[2];
+                bytArray[4] = cGlobalVariables.bytSrlNo[3];
                 bytArray[5] = 0xFE; //DestAddress
                 bytArray[6] = 0x01; //Info 
                 bytArray[7] = 0x03; //Type-200 WR18
                 bytArray[8] = 0x06; //Length
-                bytArray[9] = cGlobalVariables.strSrcAddr[0];
-                bytArray[10] = cGlobalVariables.strSrcAddr[1];
-                bytArray[11] = cGlobalVariables.strSrcAddr[2];
-                bytArray[12] = cGlobalVariables.strSrcAddr[3];
+                bytArray[9] = cGlobalVariables.bytSrcAddr[0];
+                bytArray[10] = cGlobalVariables.bytSrcAddr[1];
+                bytArray[11] = cGlobalVariables.bytSrcAddr[2];
+                bytArray[12] = cGlobalVariables.bytSrcAddr[3];
                 bytArray[13] = 0x40; //Destination offset
                 // Both flags come from the first ProjectDetails row and choose how each cell is
                 // parsed. Decimal text is used when bIsDecimal is true; base-16 text is used

@@ -141,8 +141,8 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         public void AWrittenBlockSendsBlanksAsZeroAndAValueAbove255FailsTheBlock()
         {
             var comm = new cBOCommunication();
-            cGlobalVariables.strSrlNo = new byte[] { 0x00, 0x56, 0xCD, 0x78 };
-            cGlobalVariables.strSrcAddr = new byte[] { 0x00, 0x00, 0x60, 0x00 };
+            cGlobalVariables.bytSrlNo = new byte[] { 0x00, 0x56, 0xCD, 0x78 };
+            cGlobalVariables.bytSrcAddr = new byte[] { 0x00, 0x00, 0x60, 0x00 };
             cGlobalVariables.intTrnsRowcnt = 0;
             cGlobalVariables.intTrnsClmCnt = 1;
             comm.WriteFlashBytes(Project(true, true, new[] { "", "17", "40" }));

@@ -126,8 +126,8 @@ namespace QS_DMX_Color_Programming_Tool.Tests
         public void AReadFromASerialNotOnTheLinkEndsInNoReply()
         {
             var comm = new cBOCommunication();
-            cGlobalVariables.strSrlNo = new byte[] { 0x01, 0x02, 0x03, 0x04 };
-            cGlobalVariables.strSrcAddr = new byte[] { 0x00, 0x00, 0x40, 0x00 };
+            cGlobalVariables.bytSrlNo = new byte[] { 0x01, 0x02, 0x03, 0x04 };
+            cGlobalVariables.bytSrcAddr = new byte[] { 0x00, 0x00, 0x40, 0x00 };
             comm.ActivateLinkSniffer();
             var error = Assert.Throws<cQUAMEDEXException>(() => comm.ReadFlashBytes());
             comm.DeActivtLinkSniffer();
@@ -163,8 +163,8 @@ namespace QS_DMX_Color_Programming_Tool.Tests
             Assert.Equal(12, comm.GetDMXDevices().Count(unit => unit != null));
 
             // A read while the units' answers to a search are still on the link
-            cGlobalVariables.strSrlNo = new byte[] { 0x00, 0x12, 0xAB, 0x34 };
-            cGlobalVariables.strSrcAddr = new byte[] { 0x00, 0x00, 0x40, 0x00 };
+            cGlobalVariables.bytSrlNo = new byte[] { 0x00, 0x12, 0xAB, 0x34 };
+            cGlobalVariables.bytSrcAddr = new byte[] { 0x00, 0x00, 0x40, 0x00 };
             cGlobalVariables.intArrayCnt = 0;
             comm.ActivateLinkSniffer();
             link.ReadQSDevices();
