@@ -173,7 +173,7 @@ namespace QUAMEDEX.Communication
                 bytRead[7] = 0x1B; //InfoDump
 
                 cWriteLog.WriteErrorLog("InfoDump Request", GetStringdata(bytRead));
-                byte bytResult = USB_DLL_TransmitQsPacket(bytRead, Convert.ToChar(8));
+                byte bytResult = USB_DLL_TransmitQsPacket(bytRead, Convert.ToChar(bytRead.Length));
 
                 if (bytResult == 255)
                     return true;
@@ -201,18 +201,15 @@ namespace QUAMEDEX.Communication
         {
             cConvertion objConvert = new cConvertion();
 
-            string strAllRgb = string.Empty;
-            int iRGBvalue;
+            string strHexBytes = string.Empty;
 
             foreach (byte b in bytArr)
             {
-                // This round trip through a string only widens the byte to an int. Each byte is
-                // logged as base-16 text followed by a space.
-                iRGBvalue = short.Parse(b.ToString());
-                strAllRgb = strAllRgb + objConvert.DecimalToBase(iRGBvalue, 16) + " ";
+                // Each byte is logged as base-16 text followed by a space.
+                strHexBytes = strHexBytes + objConvert.DecimalToBase(b, 16) + " ";
             }
 
-            return strAllRgb;
+            return strHexBytes;
         }
 
         /// <summary>
@@ -328,7 +325,7 @@ namespace QUAMEDEX.Communication
                 read[13] = 0x40;
 
                 cWriteLog.WriteErrorLog("ReadFlashBytes Request", GetStringdata(read));
-                byte bytResult = USB_DLL_TransmitQsPacket(read, Convert.ToChar(14));
+                byte bytResult = USB_DLL_TransmitQsPacket(read, Convert.ToChar(read.Length));
 
                 if (bytResult == 255)
                     return true;
@@ -479,7 +476,7 @@ namespace QUAMEDEX.Communication
                 byte[] bytArray = new byte[78];
                 byte bytResult;
                 int intArrayCnt = 14;
-                int intArraySlNo;
+                int intByteValue;
                 cConvertion objConvert = new cConvertion();
 
                 bytArray[0] = 0x00;
@@ -508,38 +505,38 @@ namespace QUAMEDEX.Communication
                     // applied.
                     if (string.IsNullOrEmpty(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString()))
                     {
-                        intArraySlNo = 0;
+                        intByteValue = 0;
                     }
                     else
                     {
                         if (bIsrgb && bIsDecimal != false)
                         {
-                            intArraySlNo = Convert.ToInt32(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString());
+                            intByteValue = Convert.ToInt32(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString());
                         }
                         else if (bIsrgb && bIsDecimal == false)
                         {
-                            intArraySlNo = objConvert.BaseToDecimal(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString(), 16);
+                            intByteValue = objConvert.BaseToDecimal(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString(), 16);
                         }
                         else if (!bIsrgb && bIsDecimal != false)
                         {
                             // When bIsRGB is false, the stored value is sent as its complement
                             // from 255. For example, 200 is sent as 55, and hex "C8" is also sent
                             // as 55.
-                            intArraySlNo = 0xFF - Convert.ToInt32(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString());
+                            intByteValue = 0xFF - Convert.ToInt32(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString());
                         }
                         else if (!bIsrgb && bIsDecimal == false)
                         {
-                            intArraySlNo = 0xFF - objConvert.BaseToDecimal(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString(), 16);
+                            intByteValue = 0xFF - objConvert.BaseToDecimal(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString(), 16);
                         }
                         else
                         {
-                            intArraySlNo = Convert.ToInt32(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString());
+                            intByteValue = Convert.ToInt32(dsCommTrns.Tables["ZoneIntensity"].Rows[cGlobalVariables.intTrnsRowcnt][cGlobalVariables.intTrnsClmCnt].ToString());
                         }
                     }
 
                     // Convert.ToByte throws on values outside 0 to 255. The outer catch then
                     // reports QSDMXER027, so a cell holding 300 fails the whole packet.
-                    bytArray[intArrayCnt] = Convert.ToByte(intArraySlNo);
+                    bytArray[intArrayCnt] = Convert.ToByte(intByteValue);
                     cGlobalVariables.intTrnsClmCnt++;
                     intArrayCnt++;
 
@@ -554,11 +551,9 @@ namespace QUAMEDEX.Communication
                     }
                 }
 
-                // This is the packet length passed to the native call as a char: the character
-                // with code 78, which matches bytArray.Length, as 8 and 14 do in the other calls.
-                char bytIterat = Convert.ToChar(78);
                 cWriteLog.WriteErrorLog("WriteFlashBytes", GetStringdata(bytArray));
-                bytResult = USB_DLL_TransmitQsPacket(bytArray, bytIterat);
+                // The packet length is passed to the native call as a char.
+                bytResult = USB_DLL_TransmitQsPacket(bytArray, Convert.ToChar(bytArray.Length));
 
                 if (bytResult == 255)
                     return true;
