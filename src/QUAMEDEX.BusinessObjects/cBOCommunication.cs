@@ -17,7 +17,6 @@ namespace QUAMEDEX.BusinessObjects
         /// One cDeviceCommunication per instance, so all calls made through this object share it.
         /// </summary>
         cDeviceCommunication objComm = new cDeviceCommunication();
-        DataSet dstransBo;
 
         /// <summary>
         /// To Check the Device connectivity using Mod_Bus
@@ -179,7 +178,6 @@ namespace QUAMEDEX.BusinessObjects
             {
                 // This does not copy. The caller's DataSet is edited in place, and the same
                 // reference is returned.
-                dstransBo = dsComm;
                 int i = 0;
                 // Expects ZoneIntensity to have at least 256 rows and
                 // cGlobalVariables.strDevicesRGB to hold at least 768 entries. Otherwise the index
@@ -191,7 +189,7 @@ namespace QUAMEDEX.BusinessObjects
                         // Columns 1 to 3 of a row are filled one after another from a flat array,
                         // so zone j takes entries 3j to 3j+2. For example, zone 2 gets entries 6,
                         // 7 and 8.
-                        dstransBo.Tables["ZoneIntensity"].Rows[j][k] = cGlobalVariables.strDevicesRGB[i];
+                        dsComm.Tables["ZoneIntensity"].Rows[j][k] = cGlobalVariables.strDevicesRGB[i];
 
                         i++;
                     }
@@ -199,10 +197,10 @@ namespace QUAMEDEX.BusinessObjects
 
                 // The values from the device are stored as RGB decimal, so the project flags are
                 // forced to match, whatever the project format was before.
-                dstransBo.Tables["ProjectDetails"].Rows[0]["bIsRGB"] = true;
-                dstransBo.Tables["ProjectDetails"].Rows[0]["bIsDecimal"] = true;
+                dsComm.Tables["ProjectDetails"].Rows[0]["bIsRGB"] = true;
+                dsComm.Tables["ProjectDetails"].Rows[0]["bIsDecimal"] = true;
 
-                return dstransBo;
+                return dsComm;
             }
             catch (cQUAMEDEXException ex)
             {
