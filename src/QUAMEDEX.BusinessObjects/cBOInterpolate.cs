@@ -26,7 +26,7 @@ namespace QUAMEDEX.BusinessObjects
                 // This does not copy. The caller's DataSet is changed in place, and the same
                 // reference is returned.
                 dsInterBo = dsintro;
-                interupd();
+                InterpolateZones();
 
                 return dsInterBo;
             }
@@ -42,7 +42,7 @@ namespace QUAMEDEX.BusinessObjects
         /// <summary>
         /// It  updates the grid with the input values specfied by the user
         /// </summary>
-        private void interupd()
+        private void InterpolateZones()
         {
             try
             {
@@ -52,56 +52,57 @@ namespace QUAMEDEX.BusinessObjects
                     HexToDecInter();
                 }
                 //converts the string value in the Interpolate table rows in to integer
-                int a = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][0]);
-                int b = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][0]);
-                float i1 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][1]);//red start
-                float i2 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][1]);//red end
-                // The step per zone is (end - start) / (b - a). For example, going from 0 to 100
-                // over zones 10 to 14 adds 25 per zone. If a equals b, float division gives
-                // infinity or NaN, and the loop below writes nothing.
-                float p = System.Convert.ToSingle((i2 - i1) / (b - a));//calculate the interpolating value
+                int iStartZone = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][0]);
+                int iEndZone = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][0]);
+                float fRedStart = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][1]);
+                float fRedEnd = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][1]);
+                // The step per zone is (end - start) / (end zone - start zone). For example, going
+                // from 0 to 100 over zones 10 to 14 adds 25 per zone. If the zones are equal, float
+                // division gives infinity or NaN, and the loop below writes nothing.
+                float fRedStep = (fRedEnd - fRedStart) / (iEndZone - iStartZone);
 
-                float j1, j2;
-                j1 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][2]);//Green start
-                j2 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][2]);//Green end
-                float q = System.Convert.ToSingle((j2 - j1) / (b - a));//calculate the interpolating value
+                float fGreenStart, fGreenEnd;
+                fGreenStart = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][2]);
+                fGreenEnd = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][2]);
+                float fGreenStep = (fGreenEnd - fGreenStart) / (iEndZone - iStartZone);
 
-                float k1, k2;
-                k1 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][3]);
-                k2 = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][3]);
-                float r = System.Convert.ToSingle((k2 - k1) / (b - a));
+                float fBlueStart, fBlueEnd;
+                fBlueStart = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[0][3]);
+                fBlueEnd = System.Convert.ToInt16(dsInterBo.Tables["Interpolate"].Rows[1][3]);
+                float fBlueStep = (fBlueEnd - fBlueStart) / (iEndZone - iStartZone);
                 //updates the start and end values in the table
-                dsInterBo.Tables["ZoneIntensity"].Rows[a][0] = a;
-                dsInterBo.Tables["ZoneIntensity"].Rows[a][1] = i1;
-                dsInterBo.Tables["ZoneIntensity"].Rows[a][2] = j1;
-                dsInterBo.Tables["ZoneIntensity"].Rows[a][3] = k1;
+                dsInterBo.Tables["ZoneIntensity"].Rows[iStartZone][0] = iStartZone;
+                dsInterBo.Tables["ZoneIntensity"].Rows[iStartZone][1] = fRedStart;
+                dsInterBo.Tables["ZoneIntensity"].Rows[iStartZone][2] = fGreenStart;
+                dsInterBo.Tables["ZoneIntensity"].Rows[iStartZone][3] = fBlueStart;
 
-                int p1 = a;
-                float l = i1;
-                float m = j1;
-                float n = k1;
+                int iZone = iStartZone;
+                float fRed = fRedStart;
+                float fGreen = fGreenStart;
+                float fBlue = fBlueStart;
 
-                // The loop runs b - a times and writes rows a+1 to b. If b is less than a, nothing
-                // is filled. If b is 256 or more, the row index throws.
-                for (int iterate = a; iterate < b; iterate++)
+                // The loop runs iEndZone - iStartZone times and writes the rows after the start
+                // zone up to the end zone. If the end zone is less than the start zone, nothing is
+                // filled. If the end zone is 256 or more, the row index throws.
+                for (int iterate = iStartZone; iterate < iEndZone; iterate++)
                 {
                     //it calculates the iterate values until it reaches the endindex specified by the user 
-                    l = l + p;
-                    m = m + q;
-                    n = n + r;
-                    p1 = p1 + 1;
+                    fRed = fRed + fRedStep;
+                    fGreen = fGreen + fGreenStep;
+                    fBlue = fBlue + fBlueStep;
+                    iZone = iZone + 1;
                     // Math.Round uses banker's rounding, so a halfway value such as 12.5 becomes
                     // 12.
-                    dsInterBo.Tables["ZoneIntensity"].Rows[p1][1] = Math.Round(l);
-                    dsInterBo.Tables["ZoneIntensity"].Rows[p1][2] = Math.Round(m);
-                    dsInterBo.Tables["ZoneIntensity"].Rows[p1][3] = Math.Round(n);
+                    dsInterBo.Tables["ZoneIntensity"].Rows[iZone][1] = Math.Round(fRed);
+                    dsInterBo.Tables["ZoneIntensity"].Rows[iZone][2] = Math.Round(fGreen);
+                    dsInterBo.Tables["ZoneIntensity"].Rows[iZone][3] = Math.Round(fBlue);
 
                 }
                 if (System.Convert.ToString(dsInterBo.Tables["ProjectDetails"].Rows[0][2]) == "False")
                 {
                     // Converts the whole ZoneIntensity table back to hex, not only the
                     // interpolated range.
-                    DecimalToHexIter();
+                    DecimalToHexInter();
                 }
             }
             catch (cQUAMEDEXException ex)
@@ -156,7 +157,7 @@ namespace QUAMEDEX.BusinessObjects
         /// <summary>
         /// Function to convert the decimal value to hex string.
         /// </summary>
-        public void DecimalToHexIter()
+        public void DecimalToHexInter()
         {
             try
             {
@@ -172,8 +173,7 @@ namespace QUAMEDEX.BusinessObjects
                         //retuns the decimal value as hex and replaces them with the held values
                         //condition check is to select field value if it is not null else it is skipped.
                         if (!string.IsNullOrEmpty(dr[i].ToString()) &&
-                            !dr[i].ToString().Contains("0x")
-                            && !dr[i].ToString().Contains("0x"))
+                            !dr[i].ToString().Contains("0x"))
                         {
                             // Cells without "0x" must be integer text. Hex text without that
                             // prefix fails int.Parse and is reported as QSDMXER017.
