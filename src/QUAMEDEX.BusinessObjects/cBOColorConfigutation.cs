@@ -442,7 +442,7 @@ namespace QUAMEDEX.BusinessObjects
             try
             {
                 // Accepts only the digits 0 to 9 and backspace (char 8).
-                if ((cKey >= (char)48 && cKey <= (char)57) || cKey == (char)8)
+                if ((cKey >= '0' && cKey <= '9') || cKey == '\b')
                     return false;
                 else
                     return true;
@@ -465,11 +465,11 @@ namespace QUAMEDEX.BusinessObjects
             try
             {
                 // Lower-case "x" is allowed so that hex text with an "x" prefix can be typed.
-                if ((cKey >= (char)48 && cKey <= (char)57) ||                     //0-9
-                    (cKey == (char)8) ||                                        // back space
-                    (cKey >= (char)65 && cKey <= (char)70) ||                 //Capital A-F
-                    (cKey >= (char)97 && cKey <= (char)102) ||                  //Small a-f
-                    (cKey == (char)120))                                       //x
+                if ((cKey >= '0' && cKey <= '9') ||
+                    (cKey == '\b') ||
+                    (cKey >= 'A' && cKey <= 'F') ||
+                    (cKey >= 'a' && cKey <= 'f') ||
+                    (cKey == 'x'))
                     return false;
                 else
                     return true;
@@ -506,9 +506,7 @@ namespace QUAMEDEX.BusinessObjects
                 }
                 else
                 {
-                    // The non-short-circuit "|" means BaseToDecimal runs twice. The result is the
-                    // same as with "||".
-                    if (objCon.BaseToDecimal(strText, 16) > 255 | objCon.BaseToDecimal(strText, 16) < 0)
+                    if (objCon.BaseToDecimal(strText, 16) > 255 || objCon.BaseToDecimal(strText, 16) < 0)
                         return false;
                     else
                         return true;
