@@ -605,13 +605,13 @@ namespace QS_DMX_Color_Programming_Tool
                     // Only the last path segment is checked, so a folder whose name contains
                     // ".rgb" or ".cmy" does not affect the match.
                     string[] strList = strFileName.Split(new char[] { '\\' });
-                    string strList1 = strList[strList.Length - 1];
+                    string strLastSegment = strList[strList.Length - 1];
                     bool bRGB = (Boolean)dsData.Tables["ProjectDetails"].Rows[0]["bIsRGB"];
     
                     // A plain Save is allowed only when the file's extension matches the current
                     // colour format. After switching RGB to CMY, for example, the user is told and
                     // sent to Save As.
-                    if ((bRGB && strList1.Contains(".rgb")) || (!bRGB && strList1.Contains(".cmy")))
+                    if ((bRGB && strLastSegment.Contains(".rgb")) || (!bRGB && strLastSegment.Contains(".cmy")))
                     {
                         cBOColorConfigutation colorConfigutation = new cBOColorConfigutation();
                         colorConfigutation.SaveData(strFileName, dsData);
@@ -620,12 +620,12 @@ namespace QS_DMX_Color_Programming_Tool
                     }
                     else
                     {
-                        if (strList1.Contains(".rgb"))
+                        if (strLastSegment.Contains(".rgb"))
                         {
                             cMessageWindow.Show(rm.GetString("QSDMXMSG14", culture), MessageBoxIcon.Information);
                             FileSaveAs();
                         }
-                        else if (strList1.Contains(".cmy"))
+                        else if (strLastSegment.Contains(".cmy"))
                         {
                             cMessageWindow.Show(rm.GetString("QSDMXMSG15", culture), MessageBoxIcon.Information);
                             FileSaveAs();
